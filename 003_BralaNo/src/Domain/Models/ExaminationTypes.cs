@@ -1,0 +1,12 @@
+namespace BralaNo.Domain.Models
+{
+    /// <summary>
+    /// Values follow declaration order, so reordering members changes their numbers.
+    /// </summary>
+    public enum ExaminationTypes
+    {
+        Pressure,
+        Message,
+        Cardiogram
+    }
+}

@@ -1,0 +1,12 @@
+namespace BralaNo.Services.Abstract
+{
+    /// <summary>
+    /// Clear empties everything; the other two methods empty one dictionary each.
+    /// </summary>
+    public interface ICashed
+    {
+        void Clear();
+        void ClearResearchesWithPatientDictionary();
+        void ClearPressuresWithPatientDictionary();
+    }
+}

@@ -1,0 +1,37 @@
+using System.Threading.Tasks;
+using BralaNo.UI.Pages;
+using BralaNo.UI.ViewModels;
+using Xamarin.CommunityToolkit.Helpers;
+using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
+using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;
+
+namespace BralaNo.Services.Abstract
+{
+    public interface INavigator2
+    {
+        Task PopAsync(INavigation navigation);
+
+        Task PushAsync<T1, T2>(INavigation navigation)
+            where T1 : MyContentPage
+            where T2 : MyViewModel;
+
+        /// <summary>
+        /// The parameter is an untyped object, so the target view model must know the type it
+        /// expects.
+        /// </summary>
+        Task PushAsync<T1, T2>(INavigation navigation, object paramater)
+            where T1 : MyContentPage
+            where T2 : MyViewModel;
+
+
+        /// <summary>
+        /// Despite its name this returns void, so callers cannot await the detail change or observe
+        /// its failure.
+        /// </summary>
+        void ChangeDetailAsync<T1, T2>()
+            where T1 : MyContentPage
+            where T2 : MyViewModel;
+
+    }
+}

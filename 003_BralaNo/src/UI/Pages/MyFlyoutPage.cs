@@ -1,0 +1,58 @@
+using BralaNo.UI.ViewModels;
+using System;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+namespace BralaNo.UI.Pages
+{
+  public class MyFlyoutPage : FlyoutPage
+  {
+    public MyFlyoutPage()
+    {
+      Appearing += OnAppearingAsync;
+      Disappearing += OnDisappearingAsynk;
+    }
+
+    private bool _isFirst = true;
+    private MyViewModel MyViewModel => BindingContext as MyViewModel;
+
+    private async void OnAppearingAsync(object sender, EventArgs e)
+    {
+      if (MyViewModel == null)
+      {
+        return;
+      }
+      await MyViewModel.OnAppearingAsync();
+      
+      // Cleared before awaiting so a second Appearing during the load cannot start OnLoadAsync
+      // again.
+      if (_isFirst)
+      {
+        _isFirst = false;
+        await MyViewModel.OnLoadAsync();
+      }
+      // Subscribing only after the awaits means a connectivity change during loading is missed,
+      // but the next line reads the current state; unsubscribed on Disappearing, so each visit
+      // adds one handler.
+      Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+      MyViewModel.IsNoInternetConnection = Connectivity.NetworkAccess != NetworkAccess.Internet;
+    }
+
+    private async void OnDisappearingAsynk(object sender, EventArgs e)
+    {
+      if (MyViewModel == null)
+      {
+        return;
+      }
+      await MyViewModel.OnDisappearingAsynk();
+      Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
+    }
+
+    private void Connectivity_ConnectivityChanged(object sender, ConnectivityChangedEventArgs e)
+    {
+      // Any access other than Internet, including ConstrainedInternet or Local, counts as no
+      // connection.
+      MyViewModel.IsNoInternetConnection = e.NetworkAccess != NetworkAccess.Internet;
+    }
+  }
+}

@@ -1,0 +1,24 @@
+using Xamarin.CommunityToolkit.Effects;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using DorraVia.Api.Web;
+
+using BralaNo.Resources.Localization;
+
+using DorraVia.Api.Web;
+
+namespace BralaNo.UI.Pages
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PatientCreatePage : MyContentPage
+    {
+        /// <summary>
+        /// This constructor sets no BindingContext; the XAML bindings need one supplied elsewhere.
+        /// </summary>
+        public PatientCreatePage()
+        {
+            InitializeComponent();
+        }
+    }
+}
