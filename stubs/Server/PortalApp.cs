@@ -311,9 +311,12 @@ namespace PortalServer
 
         static void CheckNewAccount(Store store, string email, string password, string passwordAgain)
         {
-            if (string.IsNullOrWhiteSpace(email) || string.IsNullOrEmpty(password)) throw new PortalError("E-mail and password are required", 10);
+            if (string.IsNullOrEmpty(password)) throw new PortalError("A password is required", 10);
             if (password != passwordAgain) throw new PortalError("Passwords do not match", 11);
-            if (store.People.Any(p => string.Equals(p.Email, email, StringComparison.OrdinalIgnoreCase))) throw new PortalError("A user with this e-mail already exists", 12);
+            if (!string.IsNullOrWhiteSpace(email) && store.People.Any(p => string.Equals(p.Email, email, StringComparison.OrdinalIgnoreCase)))
+            {
+                throw new PortalError("A user with this e-mail already exists", 12);
+            }
         }
 
         static bool IsDoctorOf(Store store, Person doctor, int clientId) =>

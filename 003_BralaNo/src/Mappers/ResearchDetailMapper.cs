@@ -1,5 +1,6 @@
 using DorraVia.Api.Client.Models.Common;
 using BralaNo.Domain.Models;
+using BralaNo.Mappers.Converters;
 using System.Linq;
 
 namespace BralaNo.Mappers

@@ -78,8 +78,7 @@ namespace BralaNo.Domain.Models
         }
 
         /// <summary>
-        /// Copies the edited fields and notifies the UI of each change. Birthday is assigned but
-        /// raises no notification.
+        /// Copies the edited fields and notifies the UI of each change.
         /// </summary>
         public void Update(ClientUpdateRequest updateRequest)
         {
@@ -95,6 +94,7 @@ namespace BralaNo.Domain.Models
             OnPropertyChanged(nameof(FirstName));
             OnPropertyChanged(nameof(MiddleName));
             OnPropertyChanged(nameof(Email));
+            OnPropertyChanged(nameof(Birthday));
             OnPropertyChanged(nameof(Gender));
             OnPropertyChanged(nameof(Phone));
 

@@ -6,7 +6,7 @@ namespace BralaNo.Mappers.Converters
     /// Static helpers that turn packed integer colours and conclusion codes into Xamarin.Forms
     /// colours.
     /// </summary>
-    public class ColorConverter
+    public static class ColorConverter
     {
         public static string IntToHexColor(int color)
         {
@@ -17,7 +17,7 @@ namespace BralaNo.Mappers.Converters
             return "#" + hexCsutom;
         }
 
-        public static Color IntToColor(int color)
+        public static Color IntToColor(this int color)
         {
             return Color.FromHex(IntToHexColor(color));
         }
@@ -33,7 +33,7 @@ namespace BralaNo.Mappers.Converters
         /// Maps conclusion codes 1 to 6 to a fixed palette. Any other code, including 0, falls
         /// through to black.
         /// </summary>
-        public static Color ConclusionToColor(int conclusion)
+        public static Color ConclusionToColor(this int conclusion)
         {
             switch (conclusion)
             {

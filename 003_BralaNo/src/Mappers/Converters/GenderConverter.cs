@@ -2,16 +2,16 @@ using DorraVia.Api.Client.Models;
 
 namespace BralaNo.Mappers.Converters
 {
-    public class GenderConverter
+    public static class GenderConverter
     {
         /// <summary>
         /// Matching is exact and case-sensitive. Any non-empty value other than the two male
         /// spellings is read as female.
         /// </summary>
-        public static Gender StringToGender(string genderString)
+        public static Gender StringToGender(this string genderString)
         {
             if (string.IsNullOrEmpty(genderString))
-                return Gender.Undefined;
+                return Gender.None;
 
             if (genderString.Equals("мужской") || genderString.Equals("male"))
                 return Gender.Male;

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using BralaNo.UI.Pages;
 using BralaNo.UI.ViewModels;
-using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.AndroidSpecific;

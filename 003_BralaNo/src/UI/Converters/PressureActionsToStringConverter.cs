@@ -18,20 +18,20 @@ public class PressureActionsToStringConverter : IValueConverter
         // PressureActions.
         var val = (PressureActions)value;
 
-        // The resource numbers follow the case order here, Up as 1 through Stop as 10, not the
-        // enum's own values.
+        // The resource numbers follow the enum's own values, BeforeGoingToBedLyingInBed as 1
+        // through Automatically as 10.
         return val switch
         {
-            PressureActions.Up => AppStrings.PressureAction1,
-            PressureActions.Down => AppStrings.PressureAction2,
-            PressureActions.Error => AppStrings.PressureAction3,
-            PressureActions.Connect => AppStrings.PressureAction4,
-            PressureActions.Disconnect => AppStrings.PressureAction5,
-            PressureActions.NoSensor => AppStrings.PressureAction6,
-            PressureActions.Algorithm => AppStrings.PressureAction7,
-            PressureActions.Syncro => AppStrings.PressureAction8,
-            PressureActions.Start => AppStrings.PressureAction9,
-            PressureActions.Stop => AppStrings.PressureAction10,
+            PressureActions.BeforeGoingToBedLyingInBed => AppStrings.PressureAction1,
+            PressureActions.InTheMorningAfterSleepingLyingInBed => AppStrings.PressureAction2,
+            PressureActions.AfterEating => AppStrings.PressureAction3,
+            PressureActions.AfterTakingTheMedicine => AppStrings.PressureAction4,
+            PressureActions.AtTheDoctor => AppStrings.PressureAction5,
+            PressureActions.AfterACupOfCoffee => AppStrings.PressureAction6,
+            PressureActions.AfterDrinkingAlcohol => AppStrings.PressureAction7,
+            PressureActions.AfterSmoking => AppStrings.PressureAction8,
+            PressureActions.AfterEmotionalStress => AppStrings.PressureAction9,
+            PressureActions.Automatically => AppStrings.PressureAction10,
             _ => string.Format("{0}", val),
         };
     }

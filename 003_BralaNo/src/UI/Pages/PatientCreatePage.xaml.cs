@@ -2,11 +2,9 @@ using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using DorraVia.Api.Web;
 
 using BralaNo.Resources.Localization;
 
-using DorraVia.Api.Web;
 
 namespace BralaNo.UI.Pages
 {

@@ -1,5 +1,4 @@
 using BralaNo.Resources.Localization;
-using BralaNo.UI.ViewModels.Abstract;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

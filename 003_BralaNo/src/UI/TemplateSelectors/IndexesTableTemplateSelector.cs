@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 
-using DorraVia.Api.Models;
 using BralaNo.UI.Cells.ResearchIndexes;
 using BralaNo.UI.ViewModels;
 

@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 
-using DorraVia.Api.Models;
 using BralaNo.UI.Cells.Examinations;
 using BralaNo.UI.ViewModels;
 

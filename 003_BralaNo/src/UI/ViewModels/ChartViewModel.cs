@@ -9,6 +9,7 @@ using BralaNo.Services.Abstract;
 using OxyPlot;
 using OxyPlot.Annotations;
 using OxyPlot.Axes;
+using OxyPlot.Legends;
 using OxyPlot.Series;
 
 namespace BralaNo.UI.ViewModels
@@ -290,11 +291,14 @@ private PlotModel RangeHiLowChart(string title)
     {
         PlotType = PlotType.XY,
         Title = title,
+    };
+    model.Legends.Add(new Legend
+    {
         LegendPlacement = LegendPlacement.Outside,
         LegendPosition = LegendPosition.BottomCenter,
         LegendOrientation = LegendOrientation.Horizontal,
         LegendBorderThickness = 0
-    };
+    });
 
     var start = new DateTime(2018, 10, 15);
     var end = new DateTime(2019, 1, 31);
@@ -346,7 +350,7 @@ private PlotModel RangeHiLowChart(string title)
         MarkerSize = 3,
         MarkerStrokeThickness = 3,
         StrokeThickness = 3,
-        Smooth = true,
+        InterpolationAlgorithm = InterpolationAlgorithms.CanonicalSpline,
         LimitHi = 5.55,
         LimitLo = 2.56,
         LineStyleHi = LineStyle.Dash,
@@ -400,7 +404,7 @@ private PlotModel RangeHiLowChart(string title)
         MarkerSize = 3,
         MarkerStrokeThickness = 3,
         StrokeThickness = 3,
-        Smooth = true,
+        InterpolationAlgorithm = InterpolationAlgorithms.CanonicalSpline,
         LimitHi = 4,
         LimitLo = 2,
         LineStyleHi = LineStyle.Dash,

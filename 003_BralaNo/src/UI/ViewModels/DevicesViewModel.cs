@@ -11,6 +11,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
+using Device = BralaNo.Domain.Models.Device;
 
 namespace BralaNo.UI.ViewModels
 {

@@ -6,7 +6,6 @@ using BralaNo.Exceptions;
 using BralaNo.Resources.Localization;
 using BralaNo.Services.Abstract;
 using BralaNo.UI.Validation;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 

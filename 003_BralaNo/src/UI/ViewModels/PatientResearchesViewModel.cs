@@ -140,7 +140,7 @@ namespace BralaNo.UI.ViewModels
                         var cardiogram = item.Examination.Cardiogram;
                         // Points come in display order, newest group first; the grouping does not
                         // sort them by date.
-                        points.Add(new DynamicsViewItem(ValueConverter.GetMyocardiumPercent(cardiogram.Myocardium), "hi", cardiogram.Date, ValueConverter.GetMyocardiumTypeDynamics(cardiogram.Myocardium)));
+                        points.Add(new DynamicsViewItem(ValueConverter.GetMyocardiumPercent(cardiogram.Myocardium), cardiogram.Myocardium.ToString(), cardiogram.Date, ValueConverter.GetMyocardiumTypeDynamics(cardiogram.Myocardium)));
                     }
                 }
             }

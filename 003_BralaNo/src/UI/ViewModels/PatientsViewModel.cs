@@ -40,6 +40,7 @@ namespace BralaNo.UI.ViewModels
             _navigator = navigator;
             _dialogs = dialogs;
             _api = api;
+            MessagingCenter.Subscribe<PatientCreateViewModel>(this, PatientCreateViewModel.MSG_PATIENT_MEMBER_CREATED, async sender => await ReloadAsync());
         }
 
         public ObservableCollection<Patient> Patients

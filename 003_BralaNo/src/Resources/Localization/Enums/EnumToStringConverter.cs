@@ -1,4 +1,3 @@
-using BralaNo.Resources.Localization.Resource;
 using System;
 using System.Globalization;
 using Xamarin.Forms;
