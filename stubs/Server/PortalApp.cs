@@ -27,8 +27,10 @@ namespace PortalServer
 
         public static WebApplication Create(string[] args, string seedPath = null)
         {
-            var app = WebApplication.CreateBuilder(args).Build();
+            var builder = WebApplication.CreateBuilder(args);
             var store = Store.Load(seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            builder.Services.AddSingleton(store);
+            var app = builder.Build();
             var sessions = new Dictionary<string, Person>();
 
             void Map(string verb, string pattern, Func<HttpContext, Person, object> handler, bool open = false) =>

@@ -111,6 +111,44 @@ namespace BralaNo.Tests
         /// <summary>A tap on the element, as the tap effect gets it.</summary>
         public static void Tap(View view) => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view);
 
+        /// <summary>A tap on the tappable element that holds the given text or image.</summary>
+        public static void TapOn(Element root, string textOrImage) => Tap(Descendants(root).OfType<View>().First(v =>
+            v.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && Descendants(v).Any(d =>
+                d is Label label && label.Text == textOrImage || d is Image image && image.Source is FileImageSource file && file.File == textOrImage)));
+
+        /// <summary>A tap on a toolbar item, by its icon or text.</summary>
+        public static void Toolbar(Page page, string iconOrText) => ((IMenuItemController)page.ToolbarItems.Single(t =>
+            t.Text == iconOrText || t.IconImageSource is FileImageSource file && file.File == iconOrText)).Activate();
+
+        /// <summary>A list row or header as the platform makes it: its template's view for the item.</summary>
+        public static View Realize(ItemsView list, DataTemplate template, object item)
+        {
+            var view = (View)(template is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : template).CreateContent();
+            view.Parent = list;
+            view.BindingContext = item;
+            return view;
+        }
+
+        /// <summary>Chooses an entry of the flyout menu.</summary>
+        public async Task<T> MenuAsync<T>(string title) where T : Page
+        {
+            await OnUi(() =>
+            {
+                var menu = Descendants(((FlyoutPage)Application.Current.MainPage).Flyout).OfType<CollectionView>().Single();
+                menu.SelectedItem = ((IEnumerable<object>)menu.ItemsSource).Single(i => ((BralaNo.UI.Models.FlyoutPageItem)i).Title == title);
+            });
+            return await Shows<T>();
+        }
+
+        /// <summary>The page images that a PdfView's renderer shows, once it shows them.</summary>
+        public Task<List<Android.Graphics.Bitmap>> PdfPagesAsync(BralaNo.UI.Controls.PdfView view) => Until(() =>
+        {
+            var renderer = Xamarin.Forms.Platform.Android.Platform.GetRenderer(view) as BralaNo.Droid.UI.Renderers.PdfViewBitmapRenderer;
+            var pages = ((Android.Views.ViewGroup)((Android.Views.ViewGroup)(renderer?.Control?.GetChildAt(0) as Android.Views.ViewGroup)?.GetChildAt(0))?.GetChildAt(0));
+            return pages == null ? null : Enumerable.Range(0, pages.ChildCount)
+                .Select(i => ((Android.Graphics.Drawables.BitmapDrawable)((Android.Widget.ImageView)pages.GetChildAt(i)).Drawable).Bitmap).ToList();
+        }, "the PDF's pages");
+
         public async ValueTask DisposeAsync()
         {
             _looper.Quit();

@@ -15,6 +15,9 @@ namespace BralaNo.Tests
 
         public string Address { get; }
 
+        /// <summary>The server's data, to change it behind the app's back.</summary>
+        public PortalServer.Store Store => (PortalServer.Store)_app.Services.GetService(typeof(PortalServer.Store));
+
         Portal(WebApplication app, string address)
         {
             _app = app;
@@ -38,6 +41,14 @@ namespace BralaNo.Tests
                 await client.OpenSessionAsync(new LoginRequest { UserLogin = login, Password = password });
             }
             return client;
+        }
+
+        /// <summary>A copy of a server record, changed.</summary>
+        public static T Copy<T>(T record, Action<T> change)
+        {
+            var copy = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Newtonsoft.Json.JsonConvert.SerializeObject(record));
+            change(copy);
+            return copy;
         }
 
         public async ValueTask DisposeAsync() => await _app.DisposeAsync();
