@@ -26,26 +26,101 @@ namespace Android.Runtime
 namespace Java.Lang
 {
     using Android.Runtime;
+    using Java.Interop;
 
-    public class Object : IJavaObject
+    /// <summary>
+    /// A managed peer of a Java object. Made in C# (no Java object behind it yet), it gets a handle of
+    /// its own when first handed to Java; bound to a Java object, it keeps that object's handle.
+    /// </summary>
+    public class Object : IJavaObject, IJavaPeerable
     {
-        static long _nextHandle;
+        readonly bool _managedOnly;
+        IntPtr _handle;
 
-        public Object()
+        public Object() => _managedOnly = true;
+
+        protected Object(IntPtr handle, JniHandleOwnership transfer) => SetHandle(handle, transfer);
+
+        public IntPtr Handle => _handle == IntPtr.Zero && _managedOnly ? _handle = JavaRuntime.Bind(this) : _handle;
+
+        public JniObjectReference PeerReference => new JniObjectReference(Handle);
+
+        public virtual JniPeerMembers JniPeerMembers => null;
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => GetType();
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
-            Handle = new IntPtr(System.Threading.Interlocked.Increment(ref _nextHandle));
+            _handle = value;
+            if (value != IntPtr.Zero) JavaRuntime.Bind(value, this);
         }
 
-        protected Object(IntPtr handle, JniHandleOwnership transfer)
-        {
-            Handle = handle;
-        }
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
+            (T)GetObject(handle, transfer, typeof(T));
 
-        public IntPtr Handle { get; private set; }
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject =>
+            GetObject<T>(handle, transfer);
+
+        /// <summary>The peer of a Java object: the one it has, else a new one of the type, or of its Invoker for an interface.</summary>
+        public static IJavaObject GetObject(IntPtr handle, JniHandleOwnership transfer, Type type) => JavaRuntime.PeerOf(handle, type);
+
+        /// <summary>Java's toString of the Java object behind this peer.</summary>
+        public override string ToString() => JavaRuntime.JavaObjectOf(this) is { } java && java != this ? java.ToString() : base.ToString();
 
         public void Dispose() => Dispose(true);
 
         protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+
+    /// <summary>As in Mono.Android, a Java throwable is a .NET exception, not a Java.Lang.Object.</summary>
+    public class Throwable : System.Exception, IJavaObject, IJavaPeerable
+    {
+        readonly bool _managedOnly;
+        IntPtr _handle;
+
+        public Throwable(string message) : base(message) => _managedOnly = true;
+
+        protected Throwable(IntPtr handle, JniHandleOwnership transfer) => SetHandle(handle, transfer);
+
+        public IntPtr Handle => _handle == IntPtr.Zero && _managedOnly ? _handle = JavaRuntime.Bind(this) : _handle;
+
+        public JniObjectReference PeerReference => new JniObjectReference(Handle);
+
+        public virtual JniPeerMembers JniPeerMembers => null;
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => GetType();
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            _handle = value;
+            if (value != IntPtr.Zero) JavaRuntime.Bind(value, this);
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class Exception : Throwable
+    {
+        public Exception(string message) : base(message)
+        {
+        }
+
+        protected Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }

@@ -81,7 +81,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 			{
 				// If a handle is already set, a Java object already exists for this instance, and
 				// creating a second one would leave two Java objects behind one managed wrapper.
-				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+				if (((global::Java.Lang.Throwable) this).Handle != global::System.IntPtr.Zero)
 					return;
 
 				// This signature must match the Register attribute above: int, then Throwable,
@@ -91,7 +91,7 @@ namespace Com.Github.Evdalix.Pdfviewer {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (page);
 				// A null cause is passed to Java as a null reference instead of failing.
-				__args [1] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [1] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 				// For a managed subclass, the Java object may only be allocated here, with its
 				// constructor run in FinishCreateInstance. The handle is set in between so that
 				// calls made from the Java constructor reach this instance.

@@ -416,7 +416,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Listener {
 			const string __id = "callOnPageError.(ILjava/lang/Throwable;)Z";
 			JniArgumentValue* __args = stackalloc JniArgumentValue[2];
 			__args [0] = new JniArgumentValue (page);
-			__args [1] = new JniArgumentValue ((error == null) ? IntPtr.Zero : ((global::Java.Lang.Object) error).Handle);
+			__args [1] = new JniArgumentValue ((error == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) error).Handle);
 			var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod (__id, this, __args);
 			// The error is kept alive until after the boolean comes back, because its handle was
 			// in use throughout the call.

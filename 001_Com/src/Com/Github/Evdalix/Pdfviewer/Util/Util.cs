@@ -96,7 +96,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Util
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.github.evdalix.pdfviewer.util']/class[@name='Constants']/constructor[@name='Constants' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public Constants () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Constants () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means the Java object already exists, for example when Java created
 			// it and the runtime is activating this managed peer; returning here keeps a second
@@ -171,7 +171,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Util
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.github.evdalix.pdfviewer.util']/class[@name='Constants.Cache']/constructor[@name='Constants.Cache' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public Cache () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Cache () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;
@@ -236,7 +236,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Util
 
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.github.evdalix.pdfviewer.util']/class[@name='Constants.Pinch']/constructor[@name='Constants.Pinch' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			public Pinch () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Pinch () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;
@@ -721,7 +721,7 @@ namespace Com.Github.Evdalix.Pdfviewer.Util
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.github.evdalix.pdfviewer.util']/class[@name='Util']/constructor[@name='Util' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public Util () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Util () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
