@@ -58,7 +58,7 @@ namespace BralaNo.Tests
             {
                 Phone.Descendants(page).OfType<Entry>().Single().Text = phoneNumber;
                 Phone.Descendants(page).OfType<Button>().Single().SendClicked();
-                return Phone.Descendants(page).OfType<Label>().Single(l => l.Style?.Class == null && l.TextColor == Color.Red).Text;
+                return Phone.Descendants(page).OfType<Label>().Single(l => l.TextColor == Color.Red).Text;
             }
 
             Assert.Equal(AppStrings.Validation_PhoneNumberLength, await phone.OnUi(() => Submit("555")));

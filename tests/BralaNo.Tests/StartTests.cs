@@ -69,8 +69,7 @@ namespace BralaNo.Tests
             await using var phone = await Phone.StartAsync(first);
             var login = await phone.Shows<LoginPage>();
 
-            await phone.OnUi(() => Phone.Tap(Phone.Descendants(login).OfType<View>().Single(v => XamEffects.Commands.GetTap(v) != null
-                && Phone.Descendants(v).OfType<Image>().Any(i => i.Source is FileImageSource f && f.File == "ic_web"))));
+            await phone.OnUi(() => Phone.TapOn(login, "ic_web"));
             var settings = await phone.Shows<ServerSettingsPage>();
             await phone.OnUi(() => Phone.Descendants(settings).OfType<Entry>().Single().Text = second.Address);
             await phone.OnUi(() => settings.Navigation.PopAsync());
