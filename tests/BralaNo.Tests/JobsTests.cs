@@ -192,6 +192,8 @@ namespace BralaNo.Tests
             var items = await phone.Until(() => model.ResearchesGroups?.SelectMany(g => g.Items).ToList(), "the feed");
             Assert.Equal(new[] { AppStrings.Today, AppStrings.Yesterday, AppStrings.Last7Days }, model.ResearchesGroups.Select(g => g.Name));
             Assert.Equal(2, items.OfType<PatientResearchesViewModel.MessageDoctorItem>().Count() + items.OfType<PatientResearchesViewModel.MessagePatientItem>().Count());
+            Assert.Equal(new[] { 1001, 1004 }, items.OfType<PatientResearchesViewModel.ResearchItem>().Select(r => r.Examination.Cardiogram.Id));
+            Assert.Equal(new[] { 2001, 2004 }, items.OfType<PatientResearchesViewModel.PressureItem>().Select(p => p.Examination.Pressure.Id));
 
             await phone.OnUi(() => Phone.Tap(Phone.Descendants(feed).OfType<Grid>().Single(g => XamEffects.Commands.GetTap(g) != null)));
             var editor = await phone.Shows<EditorPage>();
