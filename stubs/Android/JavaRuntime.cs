@@ -156,9 +156,10 @@ namespace Java.Interop
 
     public static class TypeManager
     {
-        static readonly List<string> Packages = new List<string>();
-
-        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups) => Packages.AddRange(packages);
+        /// <summary>Java classes are found by their [JavaClass] names, so there is nothing to register.</summary>
+        public static void RegisterPackages(string[] packages, Converter<string, Type>[] lookups)
+        {
+        }
 
         /// <summary>Mappings are "java/type:Managed.Type" entries.</summary>
         public static string LookupTypeMapping(string[] mappings, string javaType) =>

@@ -79,11 +79,7 @@ namespace PortalServer
             Map("POST", "/rest/client", (http, _) =>
             {
                 var request = Body<UserRegistrationRequest>(http);
-                CheckNewAccount(store, request.Email, request.Password, request.PasswordAgain);
-                var person = Store.As<Person>(request);
-                person.AccountId = store.NextId(store.People, p => p.AccountId);
-                person.ClientId = store.NextId(store.People, p => p.ClientId);
-                store.People.Add(person);
+                AddAccount(store, request, request.Email, request.Password, request.PasswordAgain, 0);
                 return Ok("User registered");
             }, open: true);
             Map("PUT", "/rest/client", (http, user) =>
@@ -189,7 +185,7 @@ namespace PortalServer
             Map("POST", "/rest/pressure", (http, user) =>
             {
                 var pressure = Store.As<Pressure>(Body<PressureCreateRequest>(http));
-                pressure.ClientId = Patient(store, user, user.BasePatientId != 0 ? user.BasePatientId : user.ClientId).ClientId;
+                pressure.ClientId = BasePatient(store, user).ClientId;
                 pressure.Id = store.NextId(store.Pressures, p => p.Id);
                 (pressure.PressureConclusionId, pressure.PressureConclusionName) = Store.Conclusion(pressure.Systolic, pressure.Diastolic);
                 pressure.PressureActionName = pressure.PressureAction.ToString();
@@ -212,7 +208,7 @@ namespace PortalServer
             Map("GET", "/rest/list/familymember/{id:int}", (http, user) =>
                 new ExaminationsRaw { Type = "success", Examinations = store.Examinations(Patient(store, user, Int(http, "id")).ClientId) });
             Map("GET", "/rest/list", (http, user) =>
-                new ExaminationsRaw { Type = "success", Examinations = store.Examinations(Patient(store, user, user.BasePatientId != 0 ? user.BasePatientId : user.ClientId).ClientId) });
+                new ExaminationsRaw { Type = "success", Examinations = store.Examinations(BasePatient(store, user).ClientId) });
 
             // Doctor
             Map("GET", "/rest/doctor/client", (http, user) => new ClientsWrapperRaw
@@ -227,12 +223,7 @@ namespace PortalServer
             Map("POST", "/rest/doctor/client", (http, user) =>
             {
                 var request = Body<ClientCreateRequest>(http);
-                CheckNewAccount(store, request.Email, request.Password, request.PasswordAgain);
-                var person = Store.As<Person>(request);
-                person.AccountId = store.NextId(store.People, p => p.AccountId);
-                person.ClientId = store.NextId(store.People, p => p.ClientId);
-                person.DoctorId = user.AccountId;
-                store.People.Add(person);
+                var person = AddAccount(store, request, request.Email, request.Password, request.PasswordAgain, user.AccountId);
                 return new ClientCreateResultRaw { Type = "success", Message = "Patient created", PatientId = person.ClientId };
             });
             Map("PUT", "/rest/doctor/client", (http, user) =>
@@ -311,7 +302,8 @@ namespace PortalServer
             return items.Where(i => date(i).Date >= from && date(i).Date <= to).OrderByDescending(date);
         }
 
-        static void CheckNewAccount(Store store, string email, string password, string passwordAgain)
+        /// <summary>A new account that can log in, made from a registration or a doctor's create request.</summary>
+        static Person AddAccount(Store store, object request, string email, string password, string passwordAgain, int doctorId)
         {
             if (string.IsNullOrEmpty(password)) throw new PortalError("A password is required", 10);
             if (password != passwordAgain) throw new PortalError("Passwords do not match", 11);
@@ -319,6 +311,12 @@ namespace PortalServer
             {
                 throw new PortalError("A user with this e-mail already exists", 12);
             }
+            var person = Store.As<Person>(request);
+            person.AccountId = store.NextId(store.People, p => p.AccountId);
+            person.ClientId = store.NextId(store.People, p => p.ClientId);
+            person.DoctorId = doctorId;
+            store.People.Add(person);
+            return person;
         }
 
         static bool IsDoctorOf(Store store, Person doctor, int clientId) =>
@@ -334,6 +332,9 @@ namespace PortalServer
         static Person Patient(Store store, Person user, int clientId) =>
             store.People.FirstOrDefault(p => clientId != 0 && p.ClientId == clientId && (p == user || p.OwnerId == user.AccountId))
                 ?? throw new PortalError($"Unknown patient {clientId}", 13);
+
+        /// <summary>The patient a patient account works for: its chosen base patient, else itself.</summary>
+        static Person BasePatient(Store store, Person user) => Patient(store, user, user.BasePatientId != 0 ? user.BasePatientId : user.ClientId);
 
         static Cardiogram Cardiogram(Store store, Person user, int id) =>
             store.Cardiograms.FirstOrDefault(c => c.Id == id && (IsDoctorOf(store, user, c.ClientId) || c.ClientId == user.ClientId
