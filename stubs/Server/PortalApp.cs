@@ -98,6 +98,9 @@ namespace PortalServer
                 string Digits(string s) => new string((s ?? "").Where(char.IsDigit).ToArray());
                 var person = store.People.FirstOrDefault(p => Digits(p.PhoneNumber) != "" && Digits(p.PhoneNumber) == Digits(phone))
                     ?? throw new PortalError($"No user with the phone number {phone}", 3);
+                // The new password replaces the old one; the console stands in for the text message to the phone.
+                person.Password = Convert.ToHexString(System.Security.Cryptography.RandomNumberGenerator.GetBytes(4)).ToLowerInvariant();
+                Console.WriteLine($"Text message to {person.PhoneNumber}: your new password is {person.Password}");
                 return Ok($"A new password has been sent to {person.PhoneNumber}");
             }, open: true);
             Map("POST", "/rest/client/message/{text}", (http, user) =>

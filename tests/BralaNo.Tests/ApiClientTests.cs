@@ -116,7 +116,7 @@ namespace BralaNo.Tests
         public async Task Patient_keeps_family_members_and_pressures()
         {
             await using var portal = await Portal.StartAsync();
-            var api = await portal.ClientAsync("john.carter@mail.example", "patient101");
+            var api = await portal.ClientAsync("john.carter@mail.org", "patient101");
 
             var created = await api.CreatePatientAsync(new FamilyMemberCreateRequest { LastName = "Carter", FirstName = "Amy", Gender = Gender.Female });
             await api.SetBasePatientAsync(created.PatientId);

@@ -45,7 +45,7 @@ namespace BralaNo.Tests
         }
 
         [Fact]
-        public async Task Password_recovery_checks_the_phone_then_asks_the_server()
+        public async Task Password_recovery_checks_the_phone_and_the_new_password_replaces_the_old()
         {
             await using var portal = await Portal.StartAsync();
             await using var phone = await Phone.StartAsync(portal);
@@ -65,8 +65,17 @@ namespace BralaNo.Tests
             await Task.Delay(300);
             Assert.Equal(shown, await DialogCount(phone));
 
-            await phone.OnUi(() => Submit("15550001020"));
-            Assert.Equal("A new password has been sent to 15550001020", await NextToastAsync(phone, shown));
+            await phone.OnUi(() => Submit("15550000001"));
+            Assert.Equal("A new password has been sent to 15550000001", await NextToastAsync(phone, shown));
+
+            var password = portal.Store.People.Single(p => p.Email == Portal.DoctorLogin).Password;
+            await phone.OnUi(() => page.Navigation.PopAsync());
+            await phone.Shows<LoginPage>();
+            shown = await DialogCount(phone);
+            await StartTests.LogInAsync(phone, Portal.DoctorLogin, Portal.DoctorPassword);
+            Assert.Equal("Wrong login or password", await NextToastAsync(phone, shown));
+            await StartTests.LogInAsync(phone, Portal.DoctorLogin, password);
+            await phone.Shows<ResearchesPage>();
         }
 
         [Fact]
@@ -280,25 +289,26 @@ namespace BralaNo.Tests
         {
             await using var portal = await Portal.StartAsync();
             await using var phone = await LoggedInAsync(portal);
-            var feed = await FeedOfAsync(phone, 104);
+            var feed = await FeedOfAsync(phone, 103);
             await phone.OnUi(() => Phone.Toolbar(feed, "ic_info"));
             var info = await phone.Shows<PatientInfoPage>();
             string[] Shown() => Phone.Descendants(info).OfType<Label>().Select(l => l.Text).ToArray();
-            Assert.Contains("15 June, 1981", await phone.OnUi(Shown));
+            Assert.Contains("30 November, 1949", await phone.OnUi(Shown));
 
+            // The e-mail address stays as the server gave it.
             await phone.OnUi(() => Phone.Toolbar(info, "ic_edit"));
             var edit = await phone.Shows<PatientEditPage>();
             await phone.OnUi(() =>
             {
-                Phone.Descendants(edit).OfType<Entry>().First().Text = "Evans-Hart";
-                Phone.Descendants(edit).OfType<DatePicker>().Single().Date = new DateTime(1982, 2, 3);
+                Phone.Descendants(edit).OfType<Entry>().ElementAt(1).Text = "Pete";
+                Phone.Descendants(edit).OfType<DatePicker>().Single().Date = new DateTime(1950, 2, 3);
                 Phone.Toolbar(edit, AppStrings.Save);
             });
             await phone.Shows<PatientInfoPage>();
 
-            var saved = portal.Store.People.Single(p => p.ClientId == 104);
-            Assert.Equal(("Evans-Hart", new DateTime(1982, 2, 3)), (saved.LastName, saved.Birthday));
-            Assert.Contains("03 February, 1982", await phone.OnUi(Shown));
+            var saved = portal.Store.People.Single(p => p.ClientId == 103);
+            Assert.Equal(("Pete", new DateTime(1950, 2, 3), "peter.brown@mail.org"), (saved.FirstName, saved.Birthday, saved.Email));
+            Assert.Subset(await phone.OnUi(() => Shown().ToHashSet()), new HashSet<string> { "Brown Pete James", "03 February, 1950" });
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace BralaNo.Tests
     /// <summary>stubs/Server started in-process on a free loopback port, with a fresh store.</summary>
     public sealed class Portal : IAsyncDisposable
     {
-        public const string DoctorLogin = "doctor@cardio.example";
+        public const string DoctorLogin = "doctor@cardio.org";
         public const string DoctorPassword = "doctor123";
 
         readonly WebApplication _app;

@@ -11,7 +11,7 @@ namespace BralaNo.Tests
     /// <summary>The app's start, through MainActivity on the Android stand-in.</summary>
     public class StartTests
     {
-        static Task LogInAsync(Phone phone, string login, string password) => phone.OnUi(() =>
+        internal static Task LogInAsync(Phone phone, string login, string password) => phone.OnUi(() =>
         {
             var page = (LoginPage)Phone.Top;
             var entries = Phone.Descendants(page).OfType<Entry>().ToList();
