@@ -31,19 +31,13 @@ namespace Xamarin.Forms
 
     public static class Forms
     {
-        public static AndroidContext Context { get; private set; }
-
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(AndroidContext activity, Bundle bundle)
         {
-            Context = activity;
             Device.PlatformServices = new AndroidPlatformServices(new Handler(Looper.MainLooper));
             Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            IsInitialized = true;
         }
 
         sealed class SystemResourcesProvider : ISystemResourcesProvider
@@ -150,7 +144,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public interface IVisualElementRenderer
     {
-        VisualElement Element { get; }
         void SetElement(VisualElement element);
     }
 
@@ -168,8 +161,6 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         public TElement Element { get; private set; }
-
-        VisualElement IVisualElementRenderer.Element => Element;
 
         public void SetElement(VisualElement element)
         {

@@ -16,7 +16,6 @@ namespace Java.Interop
     public interface IJavaPeerable
     {
         JniObjectReference PeerReference { get; }
-        JniPeerMembers JniPeerMembers { get; }
     }
 
     /// <summary>Marks a C# class that stands in for the Java class of this JNI name.</summary>
@@ -45,11 +44,8 @@ namespace Java.Interop
         [FieldOffset(0)] internal double d;
         [FieldOffset(0)] internal IntPtr l;
 
-        public JniArgumentValue(bool value) : this() => z = value;
         public JniArgumentValue(int value) : this() => i = value;
-        public JniArgumentValue(long value) : this() => j = value;
         public JniArgumentValue(float value) : this() => f = value;
-        public JniArgumentValue(double value) : this() => d = value;
         public JniArgumentValue(IntPtr value) : this() => l = value;
     }
 

@@ -96,13 +96,6 @@ namespace Android.OS
         public Handler(Looper looper) => _looper = looper;
 
         public bool Post(Action action) => _looper.Post(action);
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            var timer = default(Timer);
-            timer = new Timer(_ => { timer.Dispose(); _looper.Post(action); }, null, delayMillis, Timeout.Infinite);
-            return true;
-        }
     }
 
     public enum ParcelFileMode

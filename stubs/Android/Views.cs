@@ -1,6 +1,6 @@
 // Part of stubs/Android: Android.Views, Android.Widget and AndroidX.Core. Views hold their state
-// (children, layout params, size, padding, transforms, scroll) and show nothing; gesture detectors
-// keep their listeners and report no gesture.
+// (children, layout params, size, padding, transforms) and show nothing; gesture detectors
+// report no gesture.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -51,8 +51,6 @@ namespace Android.Views
 
     public class View : Java.Lang.Object
     {
-        IOnTouchListener _touchListener;
-
         public View(Context context) => Context = context;
         public View(Context context, IAttributeSet attrs) : this(context) { }
         public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
@@ -63,8 +61,6 @@ namespace Android.Views
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public int Width { get; private set; }
         public int Height { get; private set; }
-        public int MeasuredWidth { get; private set; }
-        public int MeasuredHeight { get; private set; }
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
@@ -78,9 +74,9 @@ namespace Android.Views
 
         public void SetPadding(int left, int top, int right, int bottom) => (PaddingLeft, PaddingTop, PaddingRight, PaddingBottom) = (left, top, right, bottom);
 
-        public void SetOnTouchListener(IOnTouchListener listener) => _touchListener = listener;
-
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
+        public void SetOnTouchListener(IOnTouchListener listener)
+        {
+        }
 
         /// <summary>Places the view; a new size is reported to OnSizeChanged.</summary>
         public void Layout(int l, int t, int r, int b)
@@ -92,13 +88,13 @@ namespace Android.Views
 
         public void Draw(Canvas canvas) => OnDraw(canvas);
 
-        public bool DispatchTouchEvent(MotionEvent e) => _touchListener?.OnTouch(this, e) == true || OnTouchEvent(e);
-
         public void Invalidate()
         {
         }
 
-        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) => (MeasuredWidth, MeasuredHeight) = (measuredWidth, measuredHeight);
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
+        {
+        }
 
         public static int ResolveSize(int size, int measureSpec) => MeasureSpec.GetMode(measureSpec) switch
         {
@@ -135,7 +131,6 @@ namespace Android.Views
 
         public static class MeasureSpec
         {
-            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int)mode;
             public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & unchecked((int)0xc0000000));
             public static int GetSize(int measureSpec) => measureSpec & 0x3fffffff;
         }
@@ -179,8 +174,6 @@ namespace Android.Views
 
         public int ChildCount => _children.Count;
 
-        public bool DisallowInterceptTouchEvent { get; private set; }
-
         public void AddView(View child)
         {
             _children.Add(child);
@@ -195,17 +188,18 @@ namespace Android.Views
 
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
 
-        public void RequestDisallowInterceptTouchEvent(bool disallowIntercept) => DisallowInterceptTouchEvent = disallowIntercept;
+        public void RequestDisallowInterceptTouchEvent(bool disallowIntercept)
+        {
+        }
 
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
             public const int WrapContent = -2;
 
-            public LayoutParams(int width, int height) => (Width, Height) = (width, height);
-
-            public int Width { get; set; }
-            public int Height { get; set; }
+            public LayoutParams(int width, int height)
+            {
+            }
         }
     }
 
@@ -241,9 +235,8 @@ namespace Android.Views
 
     public class ScaleGestureDetector : Java.Lang.Object
     {
-        public ScaleGestureDetector(Context context, IOnScaleGestureListener listener) => Listener = listener;
+        public ScaleGestureDetector(Context context, IOnScaleGestureListener listener) { }
 
-        public IOnScaleGestureListener Listener { get; }
         public float ScaleFactor { get; } = 1f;
         public float CurrentSpanX { get; }
         public float CurrentSpanY { get; }
@@ -330,9 +323,9 @@ namespace Android.Widget
     {
         public OverScroller(Context context) { }
 
-        public bool IsFinished { get; private set; } = true;
-
-        public void ForceFinished(bool finished) => IsFinished = finished;
+        public void ForceFinished(bool finished)
+        {
+        }
     }
 }
 
@@ -375,18 +368,8 @@ namespace AndroidX.Core.Widget
     {
         public EdgeEffectCompat(Context context) { }
 
-        public float Distance { get; private set; }
+        public bool OnPull(float deltaDistance) => true;
 
-        public bool OnPull(float deltaDistance)
-        {
-            Distance += deltaDistance;
-            return true;
-        }
-
-        public bool OnRelease()
-        {
-            Distance = 0;
-            return true;
-        }
+        public bool OnRelease() => true;
     }
 }

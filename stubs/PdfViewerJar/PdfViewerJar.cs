@@ -119,13 +119,7 @@ namespace PdfViewerJar
     {
         readonly int _page;
 
-        public PageRenderingException(int page, object cause)
-        {
-            _page = page;
-            Cause = cause;
-        }
-
-        public object Cause { get; }
+        public PageRenderingException(int page, object cause) => _page = page;
 
         public int getPage() => _page;
     }

@@ -8,6 +8,7 @@ using Xamarin.Forms;
 
 namespace Sharpnado.Tabs
 {
+    /// <summary>The app's call to it is its only code reference to this assembly, which XamlC needs to find http://sharpnado.com.</summary>
     public static class Initializer
     {
         public static void Initialize(bool loggerEnable, bool debugLogEnable)

@@ -12,8 +12,6 @@ namespace XamEffects
             BindableProperty.CreateAttached("Color", typeof(Color), typeof(TouchEffect), Color.Default);
 
         public static Color GetColor(BindableObject view) => (Color)view.GetValue(ColorProperty);
-
-        public static void SetColor(BindableObject view, Color value) => view.SetValue(ColorProperty, value);
     }
 
     public static class Commands
@@ -22,8 +20,6 @@ namespace XamEffects
             BindableProperty.CreateAttached("Tap", typeof(ICommand), typeof(Commands), null, propertyChanged: TapChanged);
 
         public static ICommand GetTap(BindableObject view) => (ICommand)view.GetValue(TapProperty);
-
-        public static void SetTap(BindableObject view, ICommand value) => view.SetValue(TapProperty, value);
 
         static void TapChanged(BindableObject bindable, object oldValue, object newValue)
         {

@@ -58,7 +58,5 @@ namespace Xamarin.CommunityToolkit.Effects
             BindableProperty.CreateAttached("TintColor", typeof(Color), typeof(IconTintColorEffect), default(Color));
 
         public static Color GetTintColor(BindableObject view) => (Color)view.GetValue(TintColorProperty);
-
-        public static void SetTintColor(BindableObject view, Color value) => view.SetValue(TintColorProperty, value);
     }
 }

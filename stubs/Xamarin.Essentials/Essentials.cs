@@ -112,24 +112,15 @@ namespace Xamarin.Essentials
 
     public readonly struct DisplayInfo
     {
-        public DisplayInfo(double width, double height, double density, DisplayOrientation orientation)
-        {
-            Width = width;
-            Height = height;
-            Density = density;
-            Orientation = orientation;
-        }
+        public DisplayInfo(DisplayOrientation orientation) => Orientation = orientation;
 
-        public double Width { get; }
-        public double Height { get; }
-        public double Density { get; }
         public DisplayOrientation Orientation { get; }
     }
 
     public static class DeviceDisplay
     {
         /// <summary>A phone held upright; the device's part may turn it.</summary>
-        public static DisplayInfo MainDisplayInfo { get; set; } = new DisplayInfo(1080, 1920, 3, DisplayOrientation.Portrait);
+        public static DisplayInfo MainDisplayInfo { get; set; } = new DisplayInfo(DisplayOrientation.Portrait);
     }
 
     public class ShareFile

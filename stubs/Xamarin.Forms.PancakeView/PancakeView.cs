@@ -41,6 +41,5 @@ namespace Xamarin.Forms.PancakeView
     public class DropShadow : BindableObject
     {
         public float BlurRadius { get; set; }
-        public Color Color { get; set; }
     }
 }
