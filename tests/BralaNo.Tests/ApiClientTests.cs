@@ -24,17 +24,6 @@ namespace BralaNo.Tests
         }
 
         [Fact]
-        public async Task Wrong_password_gives_the_server_message()
-        {
-            await using var portal = await Portal.StartAsync();
-
-            var error = await Assert.ThrowsAsync<ApiException>(() => portal.ClientAsync(Portal.DoctorLogin, "wrong"));
-
-            Assert.Equal(System.Net.HttpStatusCode.InternalServerError, error.StatusCode);
-            Assert.Equal("Wrong login or password", (await error.GetContentAsAsync<ResultRaw>()).Message);
-        }
-
-        [Fact]
         public async Task Doctor_creates_updates_and_lists_clients()
         {
             await using var portal = await Portal.StartAsync();

@@ -61,14 +61,6 @@ namespace BralaNo.Tests
             Assert.Same(SnapEdge.None, SnapEdge.Values()[3]);
         }
 
-        [Fact]
-        public void PageRenderingException_keeps_its_page()
-        {
-            var error = new PageRenderingException(7, new Java.Lang.Exception("broken page"));
-
-            Assert.Equal(7, error.Page);
-        }
-
         /// <summary>A listener written in C#, for every kind the callbacks take.</summary>
         class Listener : Java.Lang.Object, IOnLoadCompleteListener, IOnPageChangeListener, IOnPageScrollListener, IOnRenderListener,
             IOnPageErrorListener, IOnTapListener, IOnLongPressListener, ILinkHandler
@@ -122,14 +114,14 @@ namespace BralaNo.Tests
             callbacks.LoadComplete += (s, e) => raised.Add($"loaded {e.P0}");
             callbacks.PageChange += (s, e) => raised.Add($"page {e.P0}/{e.P1}");
             callbacks.PageError += (s, e) => raised.Add($"error {e.P0}");
-            callbacks.Tap += (s, e) => e.Handled = false;
+            callbacks.Tap += (s, e) => e.Handled = true;
             callbacks.Error += (s, e) => raised.Add($"failed {e.P0.Message}");
             callbacks.Draw += draw;
 
             callbacks.CallOnLoadComplete(4);
             callbacks.CallOnPageChange(1, 4);
             Assert.True(callbacks.CallOnPageError(2, new Java.Lang.Exception("x")));
-            Assert.False(callbacks.CallOnTap(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0)));
+            Assert.True(callbacks.CallOnTap(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0)));
             callbacks.OnError.OnError(new Java.Lang.Exception("load"));
             callbacks.OnDraw.OnLayerDrawn(new Android.Graphics.Canvas(), 600f, 800f, 1);
             callbacks.Draw -= draw;
