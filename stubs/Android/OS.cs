@@ -32,7 +32,7 @@ namespace Android.OS
             SynchronizationContext.SetSynchronizationContext(new LooperContext(MainLooper));
         }
 
-        /// <summary>Runs the queued work until Quit.</summary>
+        /// <summary>Runs the queued work until Quit, or until an exception escapes it: then, as on a phone, the app stops.</summary>
         public static void Loop()
         {
             var looper = MainLooper;

@@ -141,6 +141,31 @@ namespace BralaNo.Tests
         }
 
         [Fact]
+        public async Task A_reading_tapped_while_the_server_is_down_shows_the_error_and_the_list_stays()
+        {
+            await using var portal = await Portal.StartAsync();
+            await using var phone = await LoggedInAsync(portal);
+            var pressures = await phone.MenuAsync<PressuresPage>(AppStrings.Pressures);
+            var model = (PressuresViewModel)pressures.BindingContext;
+            await phone.Until(() => model.PressuresGroups?[0].Count == 2, "today's pressures");
+            await portal.StopAsync();
+
+            var shown = await DialogCount(phone);
+            await phone.OnUi(() => Phone.Descendants(pressures).OfType<CollectionView>().Single().SelectedItem = model.PressuresGroups[0][0]);
+            await NextToastAsync(phone, shown);
+            Assert.Same(pressures, await phone.OnUi(() => Phone.Top));
+
+            // Today's cardiograms come from the app's cache, the patients would come from the server.
+            var researches = await phone.MenuAsync<ResearchesPage>(AppStrings.Researches);
+            var list = (ResearchesViewModel)researches.BindingContext;
+            await phone.Until(() => list.ResearchesGroups?[0].Count == 2, "today's cardiograms");
+            shown = await DialogCount(phone);
+            await phone.OnUi(() => Phone.Descendants(researches).OfType<CollectionView>().Single().SelectedItem = list.ResearchesGroups[0][0]);
+            await NextToastAsync(phone, shown);
+            Assert.Same(researches, await phone.OnUi(() => Phone.Top));
+        }
+
+        [Fact]
         public async Task Patients_are_sorted_searched_and_open_their_feed()
         {
             await using var portal = await Portal.StartAsync();
@@ -285,6 +310,23 @@ namespace BralaNo.Tests
         }
 
         [Fact]
+        public async Task Dynamics_chart_button_after_a_failed_feed_load_keeps_the_feed()
+        {
+            await using var portal = await Portal.StartAsync();
+            await using var phone = await LoggedInAsync(portal);
+            var patients = await phone.MenuAsync<PatientsPage>(AppStrings.Patients);
+            var patient = await phone.Until(() => ((PatientsViewModel)patients.BindingContext).Patients?.FirstOrDefault(p => p.Id == 101), "the patient");
+            await portal.StopAsync();
+
+            var shown = await DialogCount(phone);
+            await phone.OnUi(() => Phone.Descendants(patients).OfType<CollectionView>().Single().SelectedItem = patient);
+            var feed = await phone.Shows<PatientResearchesPage>();
+            await NextToastAsync(phone, shown);
+            await phone.OnUi(() => Phone.Toolbar(feed, "ic_chart"));
+            Assert.Same(feed, await phone.OnUi(() => Phone.Top));
+        }
+
+        [Fact]
         public async Task Patient_info_shows_the_patient_and_an_edit_is_saved()
         {
             await using var portal = await Portal.StartAsync();
@@ -309,6 +351,28 @@ namespace BralaNo.Tests
             var saved = portal.Store.People.Single(p => p.ClientId == 103);
             Assert.Equal(("Pete", new DateTime(1950, 2, 3), "peter.brown@mail.org"), (saved.FirstName, saved.Birthday, saved.Email));
             Assert.Subset(await phone.OnUi(() => Shown().ToHashSet()), new HashSet<string> { "Brown Pete James", "03 February, 1950" });
+        }
+
+        [Fact]
+        public async Task Patient_edit_keeps_an_unset_gender()
+        {
+            await using var portal = await Portal.StartAsync();
+            portal.Store.People.Single(p => p.ClientId == 104).Gender = DorraVia.Api.Client.Models.Gender.None;
+            await using var phone = await LoggedInAsync(portal);
+            var feed = await FeedOfAsync(phone, 104);
+            await phone.OnUi(() => Phone.Toolbar(feed, "ic_info"));
+            var info = await phone.Shows<PatientInfoPage>();
+            await phone.OnUi(() => Phone.Toolbar(info, "ic_edit"));
+            var edit = await phone.Shows<PatientEditPage>();
+            await phone.OnUi(() =>
+            {
+                Phone.Descendants(edit).OfType<Entry>().ElementAt(1).Text = "Sue";
+                Phone.Toolbar(edit, AppStrings.Save);
+            });
+            await phone.Shows<PatientInfoPage>();
+
+            var saved = portal.Store.People.Single(p => p.ClientId == 104);
+            Assert.Equal(("Sue", DorraVia.Api.Client.Models.Gender.None), (saved.FirstName, saved.Gender));
         }
 
         [Fact]

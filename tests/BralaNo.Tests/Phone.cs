@@ -58,12 +58,16 @@ namespace BralaNo.Tests
         public Task<T> OnUi<T>(Func<T> work)
         {
             var result = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
-            new Handler(_looper).Post(() =>
+            if (!new Handler(_looper).Post(() =>
             {
                 try { result.SetResult(work()); }
                 catch (Exception e) { result.SetException(e); }
-            });
-            return result.Task;
+            }))
+            {
+                result.SetException(new InvalidOperationException("The app has stopped"));
+            }
+            // Work queued as the app stopped never runs.
+            return result.Task.WaitAsync(Patience);
         }
 
         public Task OnUi(Action work) => OnUi(() => { work(); return true; });

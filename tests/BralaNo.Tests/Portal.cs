@@ -51,6 +51,9 @@ namespace BralaNo.Tests
             return copy;
         }
 
+        /// <summary>The server goes down: the app's requests fail.</summary>
+        public Task StopAsync() => _app.StopAsync();
+
         public async ValueTask DisposeAsync() => await _app.DisposeAsync();
 
         class Settings : IApiSettings

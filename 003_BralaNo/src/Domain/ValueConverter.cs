@@ -38,7 +38,7 @@ namespace BralaNo.Domain
         public static Dictionary<ValueType, TypeLimits> Limits { get; } = new Dictionary<ValueType, TypeLimits>
         {
             {ValueType.Miocardium, new TypeLimits(new Range(0,13), new Range(14,36), new Range(37, 100))},
-            {ValueType.Rhythm, new TypeLimits(new Range(0,49), new Range(50,79), new Range(78, int.MaxValue))},
+            {ValueType.Rhythm, new TypeLimits(new Range(0,49), new Range(50,79), new Range(80, int.MaxValue))},
             {ValueType.Talternation, new TypeLimits(new Range(0, 11), new Range(12, 20), new Range(21, int.MaxValue))},
             {ValueType.G1, new TypeLimits(new Range(1,5), new Range(6,11), new Range(12, int.MaxValue))},
             {ValueType.G2, new TypeLimits(new Range(1,3), new Range(4,6), new Range(7, int.MaxValue))},

@@ -26,6 +26,9 @@ namespace BralaNo.UI.Pages
 			if( MyViewModel is null )
 				return;
 
+			// Subscribed before the awaits, so a Disappearing that comes while they run always
+			// finds the handler to remove.
+			Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
 			await MyViewModel.OnAppearingAsync();
 
 			// OnLoadAsync runs once per page instance, after the first OnAppearingAsync.
@@ -34,9 +37,7 @@ namespace BralaNo.UI.Pages
 				_isFirst = false;
 				await MyViewModel.OnLoadAsync();
 			}
-			// Subscribing after the awaits means no change event arrives before the first status
-			// read below; the read then sets the flag from the current state.
-			Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+			// The read sets the flag from the current state.
 			MyViewModel.IsNoInternetConnection = Connectivity.NetworkAccess != NetworkAccess.Internet;
 		}
 

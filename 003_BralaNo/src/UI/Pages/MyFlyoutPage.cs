@@ -22,6 +22,9 @@ namespace BralaNo.UI.Pages
       {
         return;
       }
+      // Subscribed before the awaits, so a Disappearing that comes while they run always finds
+      // the handler to remove; unsubscribed on Disappearing, so each visit adds one handler.
+      Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
       await MyViewModel.OnAppearingAsync();
       
       // Cleared before awaiting so a second Appearing during the load cannot start OnLoadAsync
@@ -31,10 +34,7 @@ namespace BralaNo.UI.Pages
         _isFirst = false;
         await MyViewModel.OnLoadAsync();
       }
-      // Subscribing only after the awaits means a connectivity change during loading is missed,
-      // but the next line reads the current state; unsubscribed on Disappearing, so each visit
-      // adds one handler.
-      Connectivity.ConnectivityChanged += Connectivity_ConnectivityChanged;
+      // The next line reads the current state.
       MyViewModel.IsNoInternetConnection = Connectivity.NetworkAccess != NetworkAccess.Internet;
     }
 

@@ -34,7 +34,7 @@ namespace BralaNo.UI.ViewModels
             _patient = patient;
 
             // Null when the patient's gender matches neither entry in Genders; AcceptCommand then
-            // dereferences SelectedGender.Gender and throws.
+            // keeps the patient's own gender unless one is chosen.
             SelectedGender = Genders.FirstOrDefault(a => a.Gender == _patient.Gender);
             FirstName = _patient.FirstName;
             LastName = _patient.LastName;
@@ -99,7 +99,7 @@ namespace BralaNo.UI.ViewModels
                         FirstName = FirstName,
                         LastName = LastName,
                         MiddleName = MiddleName,
-                        Gender = SelectedGender.Gender,
+                        Gender = SelectedGender?.Gender ?? _patient.Gender,
                         Birthday = Birthday,
                         Email = Email,
                         Phone = PhoneNumber

@@ -128,9 +128,9 @@ namespace BralaNo.UI.ViewModels
 
         private async Task NavigateToChart2()
         {
+            // ResearchesGroups is null until a load succeeds; until then there is no chart to show.
+            if (ResearchesGroups == null) { return; }
             var points = new List<DynamicsViewItem>();
-            // Throws if the list has not loaded yet, because ResearchesGroups is null until the
-            // first load finishes.
             foreach (var group in ResearchesGroups)
             {
                 foreach (var item in group.Items)
@@ -160,6 +160,7 @@ namespace BralaNo.UI.ViewModels
 
         private async Task NavigateToChart()
         {
+            if (ResearchesGroups == null) { return; }
             var points = new List<ChartPoint>();
             foreach (var group in ResearchesGroups)
             {
@@ -500,14 +501,16 @@ namespace BralaNo.UI.ViewModels
 
             public void Reset(Pressure pressure)
             {
-                // Only the same pressure record may be replaced. The text properties bound to
-                // Pressure are not re-notified here.
+                // Only the same pressure record may be replaced.
                 if (pressure.Id != Pressure.Id) { throw new ArgumentException("Изменение обьекта с другим Id"); }
                 Examination.Pressure = pressure;
 
+                OnPropertyChanged(nameof(Pressure));
                 OnPropertyChanged(nameof(Systolic));
                 OnPropertyChanged(nameof(Diastolic));
                 OnPropertyChanged(nameof(Pulse));
+                OnPropertyChanged(nameof(PressureConclusionName));
+                OnPropertyChanged(nameof(ConclusionColor));
                 OnPropertyChanged(nameof(PressureAction));
             }
         }

@@ -70,14 +70,21 @@ namespace BralaNo.UI.ViewModels
                     return;
                 }
 
-                // Fetches every client to find the one matching the reading; if none matches,
-                // patient is null and is passed to navigation as is.
-                var patients = await _api.GetClientsAsync();
-                var patient = patients.FirstOrDefault(item => item.Id == SelectedPressure.PressureWithPatient.ClientId);
+                try
+                {
+                    // Fetches every client to find the one matching the reading; if none matches,
+                    // patient is null and is passed to navigation as is.
+                    var patients = await _api.GetClientsAsync();
+                    var patient = patients.FirstOrDefault(item => item.Id == SelectedPressure.PressureWithPatient.ClientId);
 
-                await _navigator.PushAsync<PatientResearchesPage, PatientResearchesViewModel>(Navigation, patient);
-                // Cleared after navigation so the same row can be selected again to reopen the
-                // patient.
+                    await _navigator.PushAsync<PatientResearchesPage, PatientResearchesViewModel>(Navigation, patient);
+                }
+                catch (Exception ex)
+                {
+                    await ExceptionsHandler.ShowToastWithExceptionAsync(ex, _dialogs);
+                }
+                // Cleared after navigation, or after a failed one, so the same row can be selected
+                // again to reopen the patient.
                 SelectedPressure = null;
             });
 

@@ -71,13 +71,20 @@ namespace BralaNo.UI.ViewModels
                     return;
                 }
 
-                // Fetches every client to find the owner of the cardiogram; if none matches, null
-                // is passed to navigation.
-                var patients = await _api.GetClientsAsync();
-                var patient = patients.FirstOrDefault(item => item.Id == SelectedResearch.ResearchWithPatient.ClientId);
+                try
+                {
+                    // Fetches every client to find the owner of the cardiogram; if none matches, null
+                    // is passed to navigation.
+                    var patients = await _api.GetClientsAsync();
+                    var patient = patients.FirstOrDefault(item => item.Id == SelectedResearch.ResearchWithPatient.ClientId);
 
-                await _navigator.PushAsync<PatientResearchesPage, PatientResearchesViewModel>(Navigation, patient);
-                // Cleared so the same cardiogram can be tapped again.
+                    await _navigator.PushAsync<PatientResearchesPage, PatientResearchesViewModel>(Navigation, patient);
+                }
+                catch (Exception ex)
+                {
+                    await ExceptionsHandler.ShowToastWithExceptionAsync(ex, _dialogs);
+                }
+                // Cleared, also after a failure, so the same cardiogram can be tapped again.
                 SelectedResearch = null;
             });
 
