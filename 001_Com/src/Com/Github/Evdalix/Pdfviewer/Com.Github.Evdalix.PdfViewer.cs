@@ -100,6 +100,9 @@ namespace Com.Github.Evdalix.Pdfviewer {
 				// with its own, so __r.Handle must not be used after this call.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+				// Only the cause's handle went to Java, so its wrapper is held until the Java
+				// constructor has returned.
+				GC.KeepAlive (cause);
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.github.evdalix.pdfviewer.exception']/class[@name='PageRenderingException']/method[@name='getPage' and count(parameter)=0]"
