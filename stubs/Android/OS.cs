@@ -44,7 +44,9 @@ namespace Android.OS
                 }
                 catch (Exception e)
                 {
-                    Console.Error.WriteLine($"Uncaught exception on the UI thread: {e}");
+                    Console.Error.WriteLine($"FATAL EXCEPTION on the UI thread, the app stops: {e}");
+                    looper.Quit();
+                    return;
                 }
             }
         }
@@ -113,6 +115,11 @@ namespace Android.OS
         {
             if (!System.IO.File.Exists(file.Path)) throw new FileNotFoundException(file.Path);
             return new ParcelFileDescriptor(file.Path);
+        }
+
+        /// <summary>Holds no open file: PdfRenderer reads the file by its path.</summary>
+        public void Close()
+        {
         }
     }
 

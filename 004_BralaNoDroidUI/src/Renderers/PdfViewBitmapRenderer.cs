@@ -33,9 +33,9 @@ namespace BralaNo.Droid.UI.Renderers
         {
             base.OnElementChanged(e);
 
-            // Only a first attach to a non-null element is handled; later element swaps return
-            // here.
-            if (e.OldElement != null || this.Element == null)
+            // Nothing to show without an element. On a swap the old element's handler is
+            // removed below and the new element's pages are shown.
+            if (this.Element == null)
             {
                 return;
             }
@@ -59,6 +59,17 @@ namespace BralaNo.Droid.UI.Renderers
             
             Control.Orientation = Orientation.Vertical;
             Control.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // The element may outlive this renderer, so its handler must not keep the renderer
+            // and its page bitmaps alive.
+            if (disposing && _pdfView != null)
+            {
+                _pdfView.UriChanged -= OnUriChanged;
+            }
+            base.Dispose(disposing);
         }
 
         private void OnUriChanged(object sender, EventArgs e)
@@ -125,25 +136,39 @@ namespace BralaNo.Droid.UI.Renderers
             // The file must exist locally. The descriptor is read-only because pages are only
             // rendered.
             var fileDescriptor = ParcelFileDescriptor.Open(new File(pdfFileName), ParcelFileMode.ReadOnly);
-            var renderer = new PdfRenderer(fileDescriptor);
-
-            var bitmaps = new List<Bitmap>();
-            for (var i = 0; i < renderer.PageCount; i++)
+            PdfRenderer renderer = null;
+            try
             {
-                var page = renderer.OpenPage(i);
+                renderer = new PdfRenderer(fileDescriptor);
 
-                var destWidth = page.Width * ScaleImageToDisplay;
-                var destHeight = page.Height * ScaleImageToDisplay;
-                var b = Bitmap.CreateBitmap(destWidth, destHeight, Bitmap.Config.Argb8888);
-                page.Render(b, null, null, PdfRenderMode.ForDisplay);
-                // PdfRenderer allows one open page at a time, so each page is closed before the
-                // next OpenPage.
-                page.Close();
-                bitmaps.Add(b);
+                var bitmaps = new List<Bitmap>();
+                for (var i = 0; i < renderer.PageCount; i++)
+                {
+                    var page = renderer.OpenPage(i);
+                    try
+                    {
+                        var destWidth = page.Width * ScaleImageToDisplay;
+                        var destHeight = page.Height * ScaleImageToDisplay;
+                        var b = Bitmap.CreateBitmap(destWidth, destHeight, Bitmap.Config.Argb8888);
+                        page.Render(b, null, null, PdfRenderMode.ForDisplay);
+                        bitmaps.Add(b);
+                    }
+                    finally
+                    {
+                        // PdfRenderer allows one open page at a time, so each page is closed before
+                        // the next OpenPage, also when rendering it fails.
+                        page.Close();
+                    }
+                }
+
+                return bitmaps;
             }
-
-            renderer.Close();
-            return bitmaps;
+            finally
+            {
+                // The renderer owns the descriptor and closes it with itself; a descriptor that
+                // no renderer took, as for a file that is not a PDF, is closed here.
+                if (renderer != null) { renderer.Close(); } else { fileDescriptor.Close(); }
+            }
         }
 
         List<Bitmap> CropBitmaps(List<Bitmap> bitmaps, CropBounds bounds)
@@ -163,6 +188,9 @@ namespace BralaNo.Droid.UI.Renderers
 
                 // The crop width and height must stay positive, or CreateBitmap throws.
                 var croppedBitmap = Bitmap.CreateBitmap(bitmap, leftCrop, topCrop, newWidth, newHeight);
+                // The full page is not shown, so its pixels are freed now, not at a later GC.
+                // CreateBitmap may hand back the source itself, which must stay.
+                if (croppedBitmap != bitmap) { bitmap.Recycle(); }
 
                 result.Add(croppedBitmap);
             }

@@ -160,9 +160,10 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
                 }
 
                 // Opens on the first itemsMax items at full height. Example: 20 items with
-                // itemsMax 5 shows -1 to -0.5. Any viewport restored earlier is replaced.
+                // itemsMax 5 shows -1 to -0.5; no items shows the whole axis. Any viewport
+                // restored earlier is replaced.
                 SetCurrentViewport(new RectF(AXIS_X_MIN, AXIS_Y_MIN,
-                    AXIS_X_MIN + ((float)_itemsMax / _items.Length) * 2, AXIS_Y_MAX));
+                    _items.Length == 0 ? AXIS_X_MAX : AXIS_X_MIN + ((float)_itemsMax / _items.Length) * 2, AXIS_Y_MAX));
             }
         }
 
@@ -720,9 +721,10 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
                     newWidth = SCALE_MAX_X * minWidth;
                 }
 
-                float focusX = detector.FocusX;
-                float focusY = detector.FocusY;
-                // Makes sure that the chart point is within the chart region.
+                // A focus in the header rows or the padding is moved to the nearest point of the
+                // content rectangle, so HitTest always finds the chart point under it.
+                float focusX = JavaMath.Max(_view._mContentRect.Left, JavaMath.Min(detector.FocusX, _view._mContentRect.Right - 1));
+                float focusY = JavaMath.Max(_view._mContentRect.Top, JavaMath.Min(detector.FocusY, _view._mContentRect.Bottom - 1));
                 _view.HitTest(focusX, focusY, _viewportFocus);
 
                 // Places the viewport so the data point under the fingers stays under the fingers
