@@ -150,19 +150,21 @@ namespace BralaNo.Tests
             await phone.Until(() => model.PressuresGroups?[0].Count == 2, "today's pressures");
             await portal.StopAsync();
 
-            var shown = await DialogCount(phone);
-            await phone.OnUi(() => Phone.Descendants(pressures).OfType<CollectionView>().Single().SelectedItem = model.PressuresGroups[0][0]);
-            await NextToastAsync(phone, shown);
-            Assert.Same(pressures, await phone.OnUi(() => Phone.Top));
+            async Task TapShowsTheErrorAsync(Page page, object row)
+            {
+                var shown = await DialogCount(phone);
+                await phone.OnUi(() => Phone.Descendants(page).OfType<CollectionView>().Single().SelectedItem = row);
+                await NextToastAsync(phone, shown);
+                Assert.Same(page, await phone.OnUi(() => Phone.Top));
+            }
+
+            await TapShowsTheErrorAsync(pressures, model.PressuresGroups[0][0]);
 
             // Today's cardiograms come from the app's cache, the patients would come from the server.
             var researches = await phone.MenuAsync<ResearchesPage>(AppStrings.Researches);
             var list = (ResearchesViewModel)researches.BindingContext;
             await phone.Until(() => list.ResearchesGroups?[0].Count == 2, "today's cardiograms");
-            shown = await DialogCount(phone);
-            await phone.OnUi(() => Phone.Descendants(researches).OfType<CollectionView>().Single().SelectedItem = list.ResearchesGroups[0][0]);
-            await NextToastAsync(phone, shown);
-            Assert.Same(researches, await phone.OnUi(() => Phone.Top));
+            await TapShowsTheErrorAsync(researches, list.ResearchesGroups[0][0]);
         }
 
         [Fact]
