@@ -16,7 +16,7 @@ namespace BralaNo.UI.Pages
 		public MyContentPage()
 		{
 			Appearing += OnAppearingAsync;
-			Disappearing += OnDisappearingAsynk;
+			Disappearing += OnDisappearingAsync;
 		}
 
 		private MyViewModel MyViewModel => BindingContext as MyViewModel;
@@ -41,12 +41,12 @@ namespace BralaNo.UI.Pages
 			MyViewModel.IsNoInternetConnection = Connectivity.NetworkAccess != NetworkAccess.Internet;
 		}
 
-		private async void OnDisappearingAsynk( object sender, EventArgs e )
+		private async void OnDisappearingAsync( object sender, EventArgs e )
 		{
 			if( MyViewModel is null )
 				return;
 
-			await MyViewModel.OnDisappearingAsynk();
+			await MyViewModel.OnDisappearingAsync();
 
 			// Unsubscribes so a hidden page stops updating its model.
 			Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;

@@ -10,7 +10,7 @@ namespace BralaNo.UI.Pages
     public MyFlyoutPage()
     {
       Appearing += OnAppearingAsync;
-      Disappearing += OnDisappearingAsynk;
+      Disappearing += OnDisappearingAsync;
     }
 
     private bool _isFirst = true;
@@ -38,13 +38,13 @@ namespace BralaNo.UI.Pages
       MyViewModel.IsNoInternetConnection = Connectivity.NetworkAccess != NetworkAccess.Internet;
     }
 
-    private async void OnDisappearingAsynk(object sender, EventArgs e)
+    private async void OnDisappearingAsync(object sender, EventArgs e)
     {
       if (MyViewModel == null)
       {
         return;
       }
-      await MyViewModel.OnDisappearingAsynk();
+      await MyViewModel.OnDisappearingAsync();
       Connectivity.ConnectivityChanged -= Connectivity_ConnectivityChanged;
     }
 

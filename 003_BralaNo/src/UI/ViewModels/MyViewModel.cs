@@ -52,7 +52,7 @@ namespace BralaNo.UI.ViewModels
         {
         }
         
-        public virtual async Task OnDisappearingAsynk()
+        public virtual async Task OnDisappearingAsync()
         {
         }
 

@@ -39,7 +39,7 @@ namespace BralaNo.UI.ViewModels
         /// ResetServerIp applies the settings to the service only when the page disappears, so
         /// edits here have no effect before then.
         /// </summary>
-        public override async Task OnDisappearingAsynk()
+        public override async Task OnDisappearingAsync()
         {
             _api.ResetServerIp(_apiSettings);
         }
