@@ -13,7 +13,7 @@ namespace BralaNo.Services
     /// Wraps DorraViaService with in-memory caches. A null field means the data is not loaded yet.
     /// Call Clear on logout or when the server changes, otherwise stale data is served.
     /// </summary>
-    public class CachedNordevioService : IDorraViaService, ICashed
+    public class CachedNordevioService : IDorraViaService, ICached
     {
         private readonly IApiSettings _apiSettings;
         private readonly DorraViaService _api;

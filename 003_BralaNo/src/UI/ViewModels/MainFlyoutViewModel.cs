@@ -149,11 +149,11 @@ namespace BralaNo.UI.ViewModels
                 return;
             }
 
-            // Cached data is cleared only when the service implements ICashed, so the next user
+            // Cached data is cleared only when the service implements ICached, so the next user
             // does not see the previous doctor's data.
-            if (_api is ICashed cashed)
+            if (_api is ICached cached)
             {
-                cashed.Clear();
+                cached.Clear();
             }
 
             // Clears saved credentials before the login page is built, which reads the stored

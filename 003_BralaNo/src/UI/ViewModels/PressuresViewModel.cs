@@ -92,9 +92,9 @@ namespace BralaNo.UI.ViewModels
         {
             // Only a caching service has a pressure cache to drop; without clearing it, a refresh
             // could show the same data again.
-            if (_api is ICashed cashed)
+            if (_api is ICached cached)
             {
-                cashed.ClearPressuresWithPatientDictionary();
+                cached.ClearPressuresWithPatientDictionary();
             }
 
             Reload();

@@ -92,9 +92,9 @@ namespace BralaNo.UI.ViewModels
         {
             // Only a caching service keeps a cardiogram cache; clearing it makes the refresh fetch
             // new data.
-            if (_api is ICashed cashed)
+            if (_api is ICached cached)
             {
-                cashed.ClearResearchesWithPatientDictionary();
+                cached.ClearResearchesWithPatientDictionary();
             }
 
             Reload();
