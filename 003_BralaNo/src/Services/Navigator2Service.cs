@@ -28,11 +28,11 @@ namespace BralaNo.Services
             await navigation.PushAsync(page);
         }
 
-        public async Task PushAsync<T1, T2>(INavigation navigation, object paramater)
+        public async Task PushAsync<T1, T2>(INavigation navigation, object parameter)
             where T1 : MyContentPage
             where T2 : MyViewModel
         {
-            var page = _viewFactory.Resolve<T1, T2>(ref paramater);
+            var page = _viewFactory.Resolve<T1, T2>(ref parameter);
             await navigation.PushAsync(page);
         }
 

@@ -19,7 +19,7 @@ namespace BralaNo.Services.Abstract
         /// The parameter is an untyped object, so the target view model must know the type it
         /// expects.
         /// </summary>
-        Task PushAsync<T1, T2>(INavigation navigation, object paramater)
+        Task PushAsync<T1, T2>(INavigation navigation, object parameter)
             where T1 : MyContentPage
             where T2 : MyViewModel;
 
