@@ -40,7 +40,7 @@ namespace BralaNo.Services
         /// Replaces the flyout's Detail with a new navigation stack rooted at T1. It runs
         /// synchronously.
         /// </summary>
-        public void ChangeDetailAsync<T1, T2>()
+        public void ChangeDetail<T1, T2>()
             where T1 : MyContentPage
             where T2 : MyViewModel
         {

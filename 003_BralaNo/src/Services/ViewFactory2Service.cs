@@ -28,7 +28,7 @@ namespace BralaNo.Services
             CurrentFlyoutPage = (MyFlyoutPage)view;
 
             view.BindingContext = viewModel;
-            // This is null when the flyout has no Detail yet; ChangeDetailAsync sets it
+            // This is null when the flyout has no Detail yet; ChangeDetail sets it
             // afterwards.
             viewModel.Navigation = view.Detail?.Navigation;
 

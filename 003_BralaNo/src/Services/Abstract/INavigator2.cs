@@ -25,10 +25,9 @@ namespace BralaNo.Services.Abstract
 
 
         /// <summary>
-        /// Despite its name this returns void, so callers cannot await the detail change or observe
-        /// its failure.
+        /// Returns void, so callers cannot await the detail change or observe its failure.
         /// </summary>
-        void ChangeDetailAsync<T1, T2>()
+        void ChangeDetail<T1, T2>()
             where T1 : MyContentPage
             where T2 : MyViewModel;
 

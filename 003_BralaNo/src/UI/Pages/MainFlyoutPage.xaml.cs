@@ -17,7 +17,7 @@ namespace BralaNo.UI.Pages
             Appearing += (sender, args) =>
             {
                 App.Injector.Container.Resolve<INavigator2>()
-                    .ChangeDetailAsync<ResearchesPage, ResearchesViewModel>();
+                    .ChangeDetail<ResearchesPage, ResearchesViewModel>();
             };
         }
     }

@@ -99,31 +99,31 @@ namespace BralaNo.UI.ViewModels
                 {
                     Title = AppStrings.Researches,
                     IconSource = "ic_heart",
-                    Action = () => { _navigator.ChangeDetailAsync<ResearchesPage, ResearchesViewModel>(); },
+                    Action = () => { _navigator.ChangeDetail<ResearchesPage, ResearchesViewModel>(); },
                 },
                 new FlyoutPageItem
                 {
                     Title = AppStrings.Pressures,
                     IconSource = "ic_tonometer",
-                    Action = () => { _navigator.ChangeDetailAsync<PressuresPage, PressuresViewModel>(); },
+                    Action = () => { _navigator.ChangeDetail<PressuresPage, PressuresViewModel>(); },
                 },
                 new FlyoutPageItem
                 {
                     Title = AppStrings.Patients,
                     IconSource = "ic_clients_group",
-                    Action = () => { _navigator.ChangeDetailAsync<PatientsPage, PatientsViewModel>(); },
+                    Action = () => { _navigator.ChangeDetail<PatientsPage, PatientsViewModel>(); },
                 },
                 new FlyoutPageItem
                 {
                     Title = AppStrings.Devices,
                     IconSource = "ic_pulse",
-                    Action = () => { _navigator.ChangeDetailAsync<DevicesPage, DevicesViewModel>(); },
+                    Action = () => { _navigator.ChangeDetail<DevicesPage, DevicesViewModel>(); },
                 },
                 new FlyoutPageItem
                 {
                     Title = AppStrings.About,
                     IconSource = "ic_info",
-                    Action = () => { _navigator.ChangeDetailAsync<AboutPage, AboutViewModel>(); },
+                    Action = () => { _navigator.ChangeDetail<AboutPage, AboutViewModel>(); },
                 },
                 new FlyoutPageItem
                 {
