@@ -37,7 +37,7 @@ namespace BralaNo.UI.ViewModels
         {
             if (!_authPreferenceService.IsAuth)
             {
-                NavigateToLoginAsync();
+                NavigateToLogin();
                 return;
             }
 
@@ -51,7 +51,7 @@ namespace BralaNo.UI.ViewModels
                 await _api.OpenSessionAsync(loginModel);
                 _authPreferenceService.Save(loginModel);
                 await _api.GetUserAsync();
-                NavigateToAppAsync();
+                NavigateToApp();
             }
             catch (Exception e)
             {
@@ -60,15 +60,14 @@ namespace BralaNo.UI.ViewModels
         }
 
         /// <summary>
-        /// Synchronous despite the name. It replaces MainPage, which drops the current navigation
-        /// stack.
+        /// Replaces MainPage, which drops the current navigation stack.
         /// </summary>
-        private void NavigateToAppAsync()
+        private void NavigateToApp()
         {
             Application.Current.MainPage = _viewFactory.ResolveFlyout<MainFlyoutPage, MainFlyoutViewModel>();
         }
 
-        private void NavigateToLoginAsync()
+        private void NavigateToLogin()
         {
             Application.Current.MainPage = new NavigationPage(_viewFactory.Resolve<LoginPage, LoginViewModel>());
         }
