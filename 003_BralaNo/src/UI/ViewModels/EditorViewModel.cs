@@ -13,7 +13,7 @@ namespace BralaNo.UI.ViewModels
         /// Sent through MessagingCenter with this view model as sender and an EditorResult as
         /// argument when the editor closes.
         /// </summary>
-        public const string MSG_EDITOR_COMPLEATE = "msg-EditorCompleate";
+        public const string MSG_EDITOR_COMPLETE = "msg-EditorComplete";
 
         #endregion
 
@@ -76,14 +76,14 @@ namespace BralaNo.UI.ViewModels
             // The result goes out twice, to event subscribers and to MessagingCenter listeners,
             // before the page is popped.
             OnResult?.Invoke(this, new EditorResult(false, Text));
-            MessagingCenter.Send(this, MSG_EDITOR_COMPLEATE, new EditorResult(false, Text));
+            MessagingCenter.Send(this, MSG_EDITOR_COMPLETE, new EditorResult(false, Text));
             await _navigator.PopAsync(Navigation);
         });
 
         public ICommand ApplyCommand => new Command(async a =>
         {
             OnResult?.Invoke(this, new EditorResult(true, Text));
-            MessagingCenter.Send(this, MSG_EDITOR_COMPLEATE, new EditorResult(true, Text));
+            MessagingCenter.Send(this, MSG_EDITOR_COMPLETE, new EditorResult(true, Text));
             await _navigator.PopAsync(Navigation);
         });
 

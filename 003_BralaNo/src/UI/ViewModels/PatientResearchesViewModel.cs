@@ -196,9 +196,9 @@ namespace BralaNo.UI.ViewModels
         {
             // The handler removes itself on the first result, so each editor session is answered
             // once; another call before that adds a handler for the same subscriber and key.
-            MessagingCenter.Subscribe<EditorViewModel, EditorResult>(this, "msg-EditorCompleate", async (s, args) =>
+            MessagingCenter.Subscribe<EditorViewModel, EditorResult>(this, EditorViewModel.MSG_EDITOR_COMPLETE, async (s, args) =>
             {
-                MessagingCenter.Unsubscribe<EditorViewModel, EditorResult>(this, "msg-EditorCompleate");
+                MessagingCenter.Unsubscribe<EditorViewModel, EditorResult>(this, EditorViewModel.MSG_EDITOR_COMPLETE);
                 if (!args.IsAccept) { return; }
                 if (string.IsNullOrWhiteSpace(args.Text)) { return; }
                 try
@@ -217,9 +217,9 @@ namespace BralaNo.UI.ViewModels
 
         private async Task EditMessage(int messageId, string text)
         {
-            MessagingCenter.Subscribe<EditorViewModel, EditorResult>(this, "msg-EditorCompleate", async (s, args) =>
+            MessagingCenter.Subscribe<EditorViewModel, EditorResult>(this, EditorViewModel.MSG_EDITOR_COMPLETE, async (s, args) =>
             {
-                MessagingCenter.Unsubscribe<EditorViewModel, EditorResult>(this, "msg-EditorCompleate");
+                MessagingCenter.Unsubscribe<EditorViewModel, EditorResult>(this, EditorViewModel.MSG_EDITOR_COMPLETE);
                 if (!args.IsAccept) { return; }
                 if (string.IsNullOrWhiteSpace(args.Text)) { return; }
                 try
