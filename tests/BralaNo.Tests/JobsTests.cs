@@ -274,7 +274,7 @@ namespace BralaNo.Tests
             await phone.Until(() => model.IndexesRows.Count == 17, "the indexes table");
 
             await phone.OnUi(() => Phone.Tap(Phone.Descendants(page).OfType<Sharpnado.Tabs.TabHostView>().Last().Tabs[2]));
-            Assert.Equal((false, false, true), await phone.OnUi(() => (views[0].IsVisible, views[1].IsVisible, model.Show2Tab)));
+            Assert.Equal((false, false, true), await phone.OnUi(() => (views[0].IsVisible, views[1].IsVisible, model.ShowIndexesTab)));
 
             var shared = Share.Requests.Count;
             Phone.Dialogs.Choose(AppStrings.ShareReport_ReportAndECG);

@@ -37,9 +37,9 @@ namespace BralaNo.UI.ViewModels
         private string _pdfSource;
         private string _pdfEcgSource;
         private int _selectedTabIndex;
-        private bool _show0Tab;
-        private bool _show1Tab;
-        private bool _show2Tab;
+        private bool _showEcgTab;
+        private bool _showReportTab;
+        private bool _showIndexesTab;
         private bool _isEkgOnly;
         private bool _isHorizontal;
 
@@ -76,28 +76,28 @@ namespace BralaNo.UI.ViewModels
             set
             {
                 SetProperty(ref _selectedTabIndex, value);
-                Show0Tab = _selectedTabIndex == 0;
-                Show1Tab = _selectedTabIndex == 1;
-                Show2Tab = _selectedTabIndex == 2;
+                ShowEcgTab = _selectedTabIndex == 0;
+                ShowReportTab = _selectedTabIndex == 1;
+                ShowIndexesTab = _selectedTabIndex == 2;
             }
         }
 
-        public bool Show0Tab
+        public bool ShowEcgTab
         {
-            get => _show0Tab;
-            set => SetProperty(ref _show0Tab, value);
+            get => _showEcgTab;
+            set => SetProperty(ref _showEcgTab, value);
         }
 
-        public bool Show1Tab
+        public bool ShowReportTab
         {
-            get => _show1Tab;
-            set => SetProperty(ref _show1Tab, value);
+            get => _showReportTab;
+            set => SetProperty(ref _showReportTab, value);
         }
 
-        public bool Show2Tab
+        public bool ShowIndexesTab
         {
-            get => _show2Tab;
-            set => SetProperty(ref _show2Tab, value);
+            get => _showIndexesTab;
+            set => SetProperty(ref _showIndexesTab, value);
         }
 
         public bool IsEkgOnly
