@@ -20,10 +20,8 @@ namespace BralaNo.Exceptions
             toast.BackgroundColor = System.Drawing.Color.Red;
             toast.MessageTextColor = System.Drawing.Color.White;
 
-            if (e is ApiException)
+            if (e is ApiException apiException)
             {
-                ApiException apiException = e as ApiException;
-
                 if (apiException.StatusCode == System.Net.HttpStatusCode.InternalServerError)
                 {
                     try

@@ -25,7 +25,7 @@ namespace BralaNo.Services
 
             // Stored so the navigator can swap its Detail later. Each call replaces the previous
             // flyout.
-            CurrentFlyoutPage = (MyFlyoutPage)view;
+            CurrentFlyoutPage = view;
 
             view.BindingContext = viewModel;
             // This is null when the flyout has no Detail yet; ChangeDetail sets it

@@ -12,9 +12,7 @@ namespace BralaNo.Mappers.Converters
         {
             // X6 pads to at least six hex digits, so 255 gives "0000FF" and the result is
             // "#0000FF".
-            var hexCsutom = color.ToString("X6").ToUpper();
-
-            return "#" + hexCsutom;
+            return "#" + color.ToString("X6").ToUpper();
         }
 
         public static Color IntToColor(this int color)

@@ -8,18 +8,16 @@ namespace BralaNo.UI.ViewModels
     {
         public DeviceInfoViewModel(Device device)
         {
-            var d = device;
-
             // Null text fields become empty strings so every row still has a value; Model and
             // SerialNumber are interpolated, which turns null into an empty string as well.
             Infos = new List<DeviceInfoFace>()
             {
-                new DeviceInfoFace(AppStrings.Model, $"{d.Model}"),
-                new DeviceInfoFace(AppStrings.SerialNumber, $"{d.SerialNumber}"),
-                new DeviceInfoFace(AppStrings.State, d.DeviceStateName ?? ""),
-                new DeviceInfoFace(AppStrings.Comment, d.DeviceComment ?? ""),
-                new DeviceInfoFace(AppStrings.Clinic, d.HospitalName ?? ""),
-                new DeviceInfoFace(AppStrings.DoctorComment, d.DoctorComment ?? "")
+                new DeviceInfoFace(AppStrings.Model, $"{device.Model}"),
+                new DeviceInfoFace(AppStrings.SerialNumber, $"{device.SerialNumber}"),
+                new DeviceInfoFace(AppStrings.State, device.DeviceStateName ?? ""),
+                new DeviceInfoFace(AppStrings.Comment, device.DeviceComment ?? ""),
+                new DeviceInfoFace(AppStrings.Clinic, device.HospitalName ?? ""),
+                new DeviceInfoFace(AppStrings.DoctorComment, device.DoctorComment ?? "")
             };
         }
 

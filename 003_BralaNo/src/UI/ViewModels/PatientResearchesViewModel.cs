@@ -382,10 +382,8 @@ namespace BralaNo.UI.ViewModels
 
                 // The sub-name counts cardiograms and pressure readings together, followed by the
                 // number of messages.
-                var subName = string.Format(AppStrings.Format_Researches_GroupSubName, c + p, m);
-
                 Name = name;
-                SubName = subName;
+                SubName = string.Format(AppStrings.Format_Researches_GroupSubName, c + p, m);
                 Items = list;
                 IsOpened = isOpened;
                 Expand(IsOpened);

@@ -158,8 +158,7 @@ namespace BralaNo.UI.ViewModels
         /// </summary>
         private static async Task<List<CardiogramWithPatient>> LoadPagedDataAsync(DatePeriod period, IDorraViaService api)
         {
-            DateTime from = period.From, to = period.To;
-            return await api.GetCardiogramsWithClient(from, to);
+            return await api.GetCardiogramsWithClient(period.From, period.To);
         }
 
         [Preserve(AllMembers = true)]
