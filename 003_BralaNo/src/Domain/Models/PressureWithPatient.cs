@@ -52,12 +52,12 @@ namespace BralaNo.Domain.Models
         /// </summary>
         private string CreateShortName()
         {
-            var d = LastName ?? "";
+            var shortName = LastName ?? "";
             if (!string.IsNullOrEmpty(FirstName) && FirstName.Length > 0)
-                d += $" {FirstName[0]}.";
+                shortName += $" {FirstName[0]}.";
             if (!string.IsNullOrEmpty(MiddleName) && MiddleName.Length > 0)
-                d += $" {MiddleName[0]}.";
-            return d;
+                shortName += $" {MiddleName[0]}.";
+            return shortName;
         }
 
         public Color ConclusionColor { get; set; }

@@ -141,9 +141,9 @@ namespace BralaNo.UI.ViewModels
 
             // Flags are 48 screen units square and shifted by 12 right and 24 up, so each image
             // sits beside and above its data point instead of covering the marker.
-            var s = 48;
-            var o1 = s / 4;
-            var o2 = s / 2;
+            var size = 48;
+            var offsetX = size / 4;
+            var offsetY = size / 2;
 
             return new ImageAnnotation()
             {
@@ -152,11 +152,11 @@ namespace BralaNo.UI.ViewModels
                 X = new PlotLength(dataPoint.X, PlotLengthUnit.Data),
                 Y = new PlotLength(dataPoint.Y, PlotLengthUnit.Data),
                 // Size
-                Height = new PlotLength(s, PlotLengthUnit.ScreenUnits),
-                Width = new PlotLength(s, PlotLengthUnit.ScreenUnits),
+                Height = new PlotLength(size, PlotLengthUnit.ScreenUnits),
+                Width = new PlotLength(size, PlotLengthUnit.ScreenUnits),
                 // Offset
-                OffsetX = new PlotLength(o1, PlotLengthUnit.ScreenUnits),
-                OffsetY = new PlotLength(-o2, PlotLengthUnit.ScreenUnits),
+                OffsetX = new PlotLength(offsetX, PlotLengthUnit.ScreenUnits),
+                OffsetY = new PlotLength(-offsetY, PlotLengthUnit.ScreenUnits),
             };
         }
 
@@ -327,7 +327,7 @@ private PlotModel RangeHiLowChart(string title)
         Title = "Moisture average"
     });
 
-    var lineSeries = new List<DataPoint>
+    var centerPoints = new List<DataPoint>
     {
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2018, 10, 15)), 2.75),
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2018, 10, 30)), 3.75),
@@ -346,7 +346,7 @@ private PlotModel RangeHiLowChart(string title)
         ColorHi = OxyColors.SpringGreen,
         ColorLo = OxyColors.GreenYellow,
         Color = OxyColors.Green,
-        ItemsSource = lineSeries,
+        ItemsSource = centerPoints,
         MarkerSize = 3,
         MarkerStrokeThickness = 3,
         StrokeThickness = 3,
@@ -357,7 +357,7 @@ private PlotModel RangeHiLowChart(string title)
         LineStyleLo = LineStyle.Dash
     };
 
-    var ls = new List<DataPoint>
+    var loLimitPoints = new List<DataPoint>
     {
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2018, 10, 15)), 2.56),
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2019, 1, 31)), 2.56),
@@ -365,12 +365,12 @@ private PlotModel RangeHiLowChart(string title)
 
     var lineSeriesLo = new LineSeries
     {
-        ItemsSource = ls,
+        ItemsSource = loLimitPoints,
         LineStyle = LineStyle.Dash,
         Color = OxyColors.Green
     };
 
-    var lll = new List<DataPoint>
+    var hiLimitPoints = new List<DataPoint>
     {
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2018, 10, 15)), 5.55),
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2019, 1, 31)), 5.55),
@@ -378,7 +378,7 @@ private PlotModel RangeHiLowChart(string title)
 
     var lineSeriesHi = new LineSeries
     {
-        ItemsSource = lll,
+        ItemsSource = hiLimitPoints,
         LineStyle = LineStyle.Dash,
         Color = OxyColors.Green
     };
@@ -411,7 +411,7 @@ private PlotModel RangeHiLowChart(string title)
         LineStyleLo = LineStyle.Dash
     };
 
-    var ls2 = new List<DataPoint>
+    var loLimitPoints2 = new List<DataPoint>
     {
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2018, 10, 15)), 2),
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2019, 1, 31)), 2),
@@ -419,12 +419,12 @@ private PlotModel RangeHiLowChart(string title)
 
     var lineSeriesLo2 = new LineSeries
     {
-        ItemsSource = ls2,
+        ItemsSource = loLimitPoints2,
         LineStyle = LineStyle.Dash,
         Color = OxyColors.Red
     };
 
-    var ll3 = new List<DataPoint>
+    var hiLimitPoints2 = new List<DataPoint>
     {
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2018, 10, 15)), 4),
         new DataPoint(DateTimeAxis.ToDouble(new DateTime(2019, 1, 31)), 4),
@@ -432,7 +432,7 @@ private PlotModel RangeHiLowChart(string title)
 
     var lineSeriesHi2 = new LineSeries
     {
-        ItemsSource = ll3,
+        ItemsSource = hiLimitPoints2,
         LineStyle = LineStyle.Dash,
         Color = OxyColors.Red
     };

@@ -144,8 +144,8 @@ namespace BralaNo.UI.ViewModels
                 {
                     // A device whose ClientId matches no patient gets a null patient and shows as
                     // unassigned.
-                    var pt = _patients.FirstOrDefault(a => a.Id == device.ClientId);
-                    deviceList.Add(new DeviceFace(device, pt));
+                    var patient = _patients.FirstOrDefault(a => a.Id == device.ClientId);
+                    deviceList.Add(new DeviceFace(device, patient));
                 }
 
                 Devices = new ObservableCollection<DeviceFace>(deviceList);

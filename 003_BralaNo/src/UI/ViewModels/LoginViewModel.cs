@@ -71,16 +71,16 @@ namespace BralaNo.UI.ViewModels
             // An empty login or password does nothing, with no message shown.
             if (string.IsNullOrEmpty(login) || string.IsNullOrEmpty(password)) return;
 
-            var l = new Login {Email = login, Password = password};
+            var loginModel = new Login {Email = login, Password = password};
 
             try
             {
-                await _api.OpenSessionAsync(l);
+                await _api.OpenSessionAsync(loginModel);
 
                 
                 // Credentials are saved only after the session opens, so a failed sign-in leaves
                 // the stored login unchanged.
-                _authPreferenceService.Save(l);
+                _authPreferenceService.Save(loginModel);
                 
                 // The user is fetched before switching pages; if it fails, the error toast shows
                 // and the login page stays.

@@ -251,8 +251,8 @@ namespace BralaNo.UI.ViewModels
         {
             try
             {
-                var payLoad = await _api.GetExaminationsByClientIdAsync(Patient.Id);
-                DisplayResearches(payLoad);
+                var examinations = await _api.GetExaminationsByClientIdAsync(Patient.Id);
+                DisplayResearches(examinations);
             }
             catch (Exception ex)
             {
@@ -376,14 +376,14 @@ namespace BralaNo.UI.ViewModels
 
             public ItemGroup(string name, ObservableCollection<ItemBase> list, bool isOpened)
             {
-                int c = list.Count(a => a.Examination.Type == ExaminationTypes.Cardiogram);
-                int p = list.Count(a => a.Examination.Type == ExaminationTypes.Pressure);
-                int m = list.Count(a => a.Examination.Type == ExaminationTypes.Message);
+                int cardiograms = list.Count(a => a.Examination.Type == ExaminationTypes.Cardiogram);
+                int pressures = list.Count(a => a.Examination.Type == ExaminationTypes.Pressure);
+                int messages = list.Count(a => a.Examination.Type == ExaminationTypes.Message);
 
                 // The sub-name counts cardiograms and pressure readings together, followed by the
                 // number of messages.
                 Name = name;
-                SubName = string.Format(AppStrings.Format_Researches_GroupSubName, c + p, m);
+                SubName = string.Format(AppStrings.Format_Researches_GroupSubName, cardiograms + pressures, messages);
                 Items = list;
                 IsOpened = isOpened;
                 Expand(IsOpened);

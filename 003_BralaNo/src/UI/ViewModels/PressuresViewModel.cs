@@ -253,8 +253,8 @@ namespace BralaNo.UI.ViewModels
 
                 try
                 {
-                    var researches = await _api.GetPressuresWithClient(_period.From, _period.To);
-                    items = researches.Select(research => new PressureWithPatientItem(research)).ToList();
+                    var pressures = await _api.GetPressuresWithClient(_period.From, _period.To);
+                    items = pressures.Select(pressure => new PressureWithPatientItem(pressure)).ToList();
                 }
                 catch (Exception e)
                 {
