@@ -7,7 +7,7 @@ namespace BralaNo.UI.Pages
     {
         public DevicesPage()
         {
-            // Builds the compiled XAML tree, including the CollectionView named Page.
+            // Builds the compiled XAML tree, including the CollectionView named DevicesList.
             InitializeComponent();
         }
     }
