@@ -67,8 +67,8 @@ namespace BralaNo.Tests
             var api = await portal.ClientAsync();
 
             await api.NewDoctorMessageAsync(102, "Take 5 mg/day, then call me?");
-            var message = (await api.GetExaminationsByClientIdAsync(102)).First().Message;
-            Assert.Equal(("doctor", "Take 5 mg/day, then call me?"), (message.From, message.Text));
+            var message = (await api.GetExaminationsByClientIdAsync(102)).Single(e => e.Message?.Text == "Take 5 mg/day, then call me?").Message;
+            Assert.Equal("doctor", message.From);
 
             await api.UpdateDoctorMessageAsync(message.Id, "Take 10 mg/day");
             Assert.Contains(await api.GetExaminationsByClientIdAsync(102), e => e.Message?.Text == "Take 10 mg/day");
