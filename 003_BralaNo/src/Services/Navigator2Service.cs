@@ -20,31 +20,31 @@ namespace BralaNo.Services
             await navigation.PopAsync();
         }
 
-        public async Task PushAsync<T1, T2>(INavigation navigation)
-            where T1 : MyContentPage
-            where T2 : MyViewModel
+        public async Task PushAsync<TPage, TViewModel>(INavigation navigation)
+            where TPage : MyContentPage
+            where TViewModel : MyViewModel
         {
-            var page = _viewFactory.Resolve<T1, T2>();
+            var page = _viewFactory.Resolve<TPage, TViewModel>();
             await navigation.PushAsync(page);
         }
 
-        public async Task PushAsync<T1, T2>(INavigation navigation, object parameter)
-            where T1 : MyContentPage
-            where T2 : MyViewModel
+        public async Task PushAsync<TPage, TViewModel>(INavigation navigation, object parameter)
+            where TPage : MyContentPage
+            where TViewModel : MyViewModel
         {
-            var page = _viewFactory.Resolve<T1, T2>(ref parameter);
+            var page = _viewFactory.Resolve<TPage, TViewModel>(ref parameter);
             await navigation.PushAsync(page);
         }
 
         /// <summary>
-        /// Replaces the flyout's Detail with a new navigation stack rooted at T1. It runs
+        /// Replaces the flyout's Detail with a new navigation stack rooted at TPage. It runs
         /// synchronously.
         /// </summary>
-        public void ChangeDetail<T1, T2>()
-            where T1 : MyContentPage
-            where T2 : MyViewModel
+        public void ChangeDetail<TPage, TViewModel>()
+            where TPage : MyContentPage
+            where TViewModel : MyViewModel
         {
-            var navigationPage = new NavigationPage(_viewFactory.Resolve<T1, T2>())
+            var navigationPage = new NavigationPage(_viewFactory.Resolve<TPage, TViewModel>())
             {
                 IconImageSource = "ic_menu"
             };

@@ -11,25 +11,25 @@ namespace BralaNo.Services.Abstract
     {
         Task PopAsync(INavigation navigation);
 
-        Task PushAsync<T1, T2>(INavigation navigation)
-            where T1 : MyContentPage
-            where T2 : MyViewModel;
+        Task PushAsync<TPage, TViewModel>(INavigation navigation)
+            where TPage : MyContentPage
+            where TViewModel : MyViewModel;
 
         /// <summary>
         /// The parameter is an untyped object, so the target view model must know the type it
         /// expects.
         /// </summary>
-        Task PushAsync<T1, T2>(INavigation navigation, object parameter)
-            where T1 : MyContentPage
-            where T2 : MyViewModel;
+        Task PushAsync<TPage, TViewModel>(INavigation navigation, object parameter)
+            where TPage : MyContentPage
+            where TViewModel : MyViewModel;
 
 
         /// <summary>
         /// Returns void, so callers cannot await the detail change or observe its failure.
         /// </summary>
-        void ChangeDetail<T1, T2>()
-            where T1 : MyContentPage
-            where T2 : MyViewModel;
+        void ChangeDetail<TPage, TViewModel>()
+            where TPage : MyContentPage
+            where TViewModel : MyViewModel;
 
     }
 }
