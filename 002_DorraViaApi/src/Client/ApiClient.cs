@@ -96,31 +96,22 @@ namespace DorraVia.Api.Client
 
         public async Task<UserRaw> GetUserAsync()
         {
-            var getUserResponse = await _api.GetUserAsync();
-
-            return getUserResponse.ClientInfo;
+            return (await _api.GetUserAsync()).ClientInfo;
         }
 
         public async Task<ResultRaw> RegistrationUserAsync(UserRegistrationRequest user)
         {
-            var result = await _api.RegistrationUserAsync(user);
-
-            return result;
+            return await _api.RegistrationUserAsync(user);
         }
 
         public async Task<ResultRaw> UpdateUserAsync(UserUpdateRequest user)
         {
-            var result = await _api.UpdateUserAsync(user);
-
-            return result;
+            return await _api.UpdateUserAsync(user);
         }
 
         public async Task<ResultRaw> UpdateUserLanguageAsync(UserLanguages language)
         {
-            var resultLanguage = UserLanguagesToString(language);
-            var result = await _api.UpdateUserLanguageAsync("", resultLanguage);
-
-            return result;
+            return await _api.UpdateUserLanguageAsync("", UserLanguagesToString(language));
         }
 
         /// <summary>
@@ -130,9 +121,7 @@ namespace DorraVia.Api.Client
         {
             var response = (await _api.ExaminationsInfoDownloadAsync(reportId)).Content;
 
-            var data = await response.ReadAsByteArrayAsync();
-
-            return data;
+            return await response.ReadAsByteArrayAsync();
         }
 
         public async Task<ResultRaw> RequestPasswordRecoveryAsync(string phone)
@@ -149,23 +138,17 @@ namespace DorraVia.Api.Client
         {
             var response = (await _api.DownloadFileAsync(fileName)).Content;
 
-            var data = await response.ReadAsByteArrayAsync();
-
-            return data;
+            return await response.ReadAsByteArrayAsync();
         }
 
         public async Task<ResearchDetailRaw> GetResearchDetailAsync(int researchId)
         {
-            var result = await _api.GetResearchDetailAsync(researchId);
-
-            return result;
+            return await _api.GetResearchDetailAsync(researchId);
         }
 
         public async Task<ResultRaw> EditCommentAsync(ResearchCommentRequest comment)
         {
-            var result = await _api.EditCommentAsync(comment);
-
-            return result;
+            return await _api.EditCommentAsync(comment);
         }
         #endregion
 
@@ -182,46 +165,34 @@ namespace DorraVia.Api.Client
 
         public async Task<FamilyMemberCreateResultRaw> CreatePatientAsync(FamilyMemberCreateRequest familyMember)
         {
-            var result = await _api.CreateClientAsync(familyMember);
-
-            return result;
+            return await _api.CreateClientAsync(familyMember);
         }
 
         public async Task<ResultRaw> UpdatePatientAsync(FamilyMemberUpdateRequest familyMember)
         {
-            var result = await _api.UpdateClientAsync(familyMember);
-
-            return result;
+            return await _api.UpdateClientAsync(familyMember);
         }
 
         public async Task<ResultRaw> DeletePatientAsync(int patientId)
         {
-            var result = await _api.DeletePatientAsync(patientId);
-
-            return result;
+            return await _api.DeletePatientAsync(patientId);
         }
 
         public async Task<ResultRaw> SetBasePatientAsync(int patientId)
         {
-            var result = await _api.SetBasePatientAsync(patientId);
-
-            return result;
+            return await _api.SetBasePatientAsync(patientId);
         }
 
         public async Task<ResultRaw> SetBindingBasePatientAsync(int patientId)
         {
-            var result = await _api.SetBindingBasePatientAsync(patientId);
-
-            return result;
+            return await _api.SetBindingBasePatientAsync(patientId);
         }
         #endregion
 
         #region Pressure
         public async Task<ResultRaw> CreatePressureAsync(PressureCreateRequest pressure)
         {
-            var result = await _api.CreatePressure(pressure);
-
-            return result;
+            return await _api.CreatePressure(pressure);
         }
 
         public async Task<ResultRaw> UpdatePressureAsync(PressureRaw pressure)
@@ -330,9 +301,7 @@ namespace DorraVia.Api.Client
                     // kept.
                     var nextIndex = cookiesString.IndexOf(';');
                     nextIndex = nextIndex != -1 ? nextIndex + 1 : cookiesString.Length;
-                    cookiesString = cookiesString.Substring(0, nextIndex);
-
-                    authId = cookiesString;
+                    authId = cookiesString.Substring(0, nextIndex);
                 }
             }
             return authId;
