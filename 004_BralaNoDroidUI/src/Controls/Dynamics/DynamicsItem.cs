@@ -30,11 +30,11 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
             TextValue = textValue;
             // Split relies on the pattern's field order: 0 day, 1 month name, 2 year, 3 time. It
             // assumes the month abbreviation in the default locale contains no '-'.
-            string[] str = DateToString(date, "dd-MMM-yyyy-HH:mm").Split("-");
-            TextTime = str[3];
-            TextDay = str[0];
-            TextMonth = str[1];
-            TextYear = str[2];
+            string[] parts = DateToString(date, "dd-MMM-yyyy-HH:mm").Split("-");
+            TextTime = parts[3];
+            TextDay = parts[0];
+            TextMonth = parts[1];
+            TextYear = parts[2];
             Calendar calendar = DateToCalendar(date);
             Day = calendar.Get(CalendarField.DayOfMonth);
             // Calendar months are zero-based, so January is 0.

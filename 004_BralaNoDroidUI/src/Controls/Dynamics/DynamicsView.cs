@@ -62,7 +62,7 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
         private IOnScaleGestureListener _scaleGestureListener;
         private GestureDetectorCompat _gestureDetector;
         private Android.Views.GestureDetector.IOnGestureListener _gestureListener;
-        private OverScroller mScroller;
+        private OverScroller _scroller;
 
         /// <summary>
         /// Viewport in data units. Top holds the lower Y bound, see GetDrawY.
@@ -107,7 +107,7 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
 
         private void Init(Context context)
         {
-            _scaleGestureListener = new MyGestureDetector(this);
+            _scaleGestureListener = new MyScaleGestureListener(this);
             _gestureListener = new MyGestureListener(this);
 
             _numHeaders = 3;
@@ -129,7 +129,7 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
             // Sets up interactions
             _scaleGestureDetector = new ScaleGestureDetector(context, _scaleGestureListener);
             _gestureDetector = new GestureDetectorCompat(context, _gestureListener);
-            mScroller = new OverScroller(context);
+            _scroller = new OverScroller(context);
 
             // Sets up edge effects
             _edgeEffectLeft = new EdgeEffectCompat(context);
@@ -227,12 +227,12 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
             base.OnDraw(canvas);
 
             DrawAxes(canvas);
-            int pointCount = canvas.Save();
+            int saveCount = canvas.Save();
             // Only the series is clipped. The headers drawn by DrawAxes lie above the content rect
             // and would be cut off.
             canvas.ClipRect(_mContentRect);
             DrawDataSeriesUnclipped(canvas);
-            canvas.RestoreToCount(pointCount);
+            canvas.RestoreToCount(saveCount);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
             {
                 DynamicsItem item = _items[intLeft + i];
                 float x = AXIS_X_MIN + (intLeft + i + 0.5f) * step_x;
-                float xRight = x + getRightShift(x, iRight, step_x, shiftRight);
+                float xRight = x + GetRightShift(x, iRight, step_x, shiftRight);
                 // A day run ends where the next item has a different Day, or at the last visible
                 // item. The label and separator are emitted once per run. The same scheme is
                 // repeated for month and year, one header row higher each time.
@@ -375,7 +375,6 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
 
             float x, y;
             float drawX, drawY;
-            float drawPrevX = float.MinValue;
             float scale = _mContentRect.Width() / _mCurrentViewport.Width();
 
             for (int i = 0; i < numX; i++)
@@ -670,7 +669,7 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
         /// Mirror of GetLeftShift for the right edge. shiftMax is zero or negative, so when the
         /// run's right edge passes the viewport right it is pulled back onto that edge.
         /// </summary>
-        private float getRightShift(float x, float maxX, float stepX, float shiftMax)
+        private float GetRightShift(float x, float maxX, float stepX, float shiftMax)
         {
             return ((x + stepX / 2 < AXIS_X_MIN + maxX * stepX) ? 0 : shiftMax) + stepX / 2;
         }
@@ -678,14 +677,14 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
         /// <summary>
         /// The scale listener, used for handling multi-finger scale gestures.
         /// </summary>
-        private class MyGestureDetector : ScaleGestureDetector.SimpleOnScaleGestureListener
+        private class MyScaleGestureListener : ScaleGestureDetector.SimpleOnScaleGestureListener
         {
             private PointF _viewportFocus = new PointF();
             private float _lastSpanX;
             private float _lastSpanY;
             private DynamicsView _view;
 
-            public MyGestureDetector(DynamicsView view)
+            public MyScaleGestureListener(DynamicsView view)
             {
                 _view = view;
             }
@@ -763,7 +762,7 @@ namespace BralaNo.Droid.UI.Controls.Dynamics
             {
                 _view.ReleaseEdgeEffects();
                 _view._scrollerStartViewport.Set(_view._mCurrentViewport);
-                _view.mScroller.ForceFinished(true);
+                _view._scroller.ForceFinished(true);
                 ViewCompat.PostInvalidateOnAnimation(_view);
                 return true;
             }
