@@ -80,7 +80,7 @@ namespace BralaNo.Droid.UI.Renderers
             }
 
             // A null Uri leaves whatever pages are already shown in place.
-            string uri = _pdfView.Uri; ;
+            string uri = _pdfView.Uri;
             if (uri == null)
             {
                 return;
@@ -104,7 +104,7 @@ namespace BralaNo.Droid.UI.Renderers
             var cropBounds = _pdfView.CropBounds;
             // The vertical scroll view is the parent whose touch interception ZoomLayout turns off
             // while dragging or zooming.
-            ViewGroup layout = !_pdfView.IsHorizontal ? new Android.Widget.ScrollView(Context) : (ViewGroup)new HorizontalScrollView(Context);
+            ViewGroup layout = !_pdfView.IsHorizontal ? new Android.Widget.ScrollView(Context) : new HorizontalScrollView(Context);
           
             layout.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
@@ -149,9 +149,9 @@ namespace BralaNo.Droid.UI.Renderers
                     {
                         var destWidth = page.Width * ScaleImageToDisplay;
                         var destHeight = page.Height * ScaleImageToDisplay;
-                        var b = Bitmap.CreateBitmap(destWidth, destHeight, Bitmap.Config.Argb8888);
-                        page.Render(b, null, null, PdfRenderMode.ForDisplay);
-                        bitmaps.Add(b);
+                        var bitmap = Bitmap.CreateBitmap(destWidth, destHeight, Bitmap.Config.Argb8888);
+                        page.Render(bitmap, null, null, PdfRenderMode.ForDisplay);
+                        bitmaps.Add(bitmap);
                     }
                     finally
                     {
