@@ -104,7 +104,7 @@ namespace BralaNo.Tests
 
             await phone.OnUi(() => TapGroup(page, model.ResearchesGroups[1]));
             await phone.Until(() => model.ResearchesGroups[1].Count == 1, "yesterday's cardiogram");
-            Assert.Equal("Brown", model.ResearchesGroups[1][0].ResearchWithPatient.LastName);
+            Assert.Equal("Brown", model.ResearchesGroups[1][0].CardiogramWithPatient.LastName);
 
             var added = portal.Store.Cardiograms[0];
             portal.Store.Cardiograms.Add(Portal.Copy(added, c => c.Id = 1099));
@@ -112,7 +112,7 @@ namespace BralaNo.Tests
             await phone.Until(() => model.ResearchesGroups[0].Count == 3, "the new cardiogram");
 
             await phone.OnUi(() => Phone.Descendants(page).OfType<CollectionView>().Single().SelectedItem =
-                model.ResearchesGroups[0].Single(c => c.ResearchWithPatient.ClientId == 102));
+                model.ResearchesGroups[0].Single(c => c.CardiogramWithPatient.ClientId == 102));
             var feed = await phone.Shows<PatientResearchesPage>();
             Assert.Equal(102, ((PatientResearchesViewModel)feed.BindingContext).Patient.Id);
         }

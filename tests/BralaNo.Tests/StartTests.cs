@@ -35,7 +35,7 @@ namespace BralaNo.Tests
             Assert.StartsWith("Morgan Helen", flyout.User.FullName);
             var groups = (ResearchesViewModel)researches.BindingContext;
             await phone.Until(() => groups.ResearchesGroups?[0].Count == 2, "today's two cardiograms");
-            Assert.Equal(new[] { "Adams", "Carter" }, groups.ResearchesGroups[0].Select(c => c.ResearchWithPatient.LastName).OrderBy(n => n));
+            Assert.Equal(new[] { "Adams", "Carter" }, groups.ResearchesGroups[0].Select(c => c.CardiogramWithPatient.LastName).OrderBy(n => n));
             await phone.DisposeAsync();
 
             await using var again = await Phone.RestartAsync(phone.Preferences);

@@ -76,7 +76,7 @@ namespace BralaNo.UI.ViewModels
                     // Fetches every client to find the owner of the cardiogram; if none matches, null
                     // is passed to navigation.
                     var patients = await _api.GetClientsAsync();
-                    var patient = patients.FirstOrDefault(item => item.Id == SelectedResearch.ResearchWithPatient.ClientId);
+                    var patient = patients.FirstOrDefault(item => item.Id == SelectedResearch.CardiogramWithPatient.ClientId);
 
                     await _navigator.PushAsync<PatientResearchesPage, PatientResearchesViewModel>(Navigation, patient);
                 }
@@ -309,22 +309,22 @@ namespace BralaNo.UI.ViewModels
         [Preserve(AllMembers = true)]
         public class CardiogramWithPatientItem
         {
-            public CardiogramWithPatientItem(CardiogramWithPatient research)
+            public CardiogramWithPatientItem(CardiogramWithPatient cardiogram)
             {
-                ResearchWithPatient = research;
+                CardiogramWithPatient = cardiogram;
             }
 
-            public CardiogramWithPatient ResearchWithPatient { get; }
+            public CardiogramWithPatient CardiogramWithPatient { get; }
 
-            public string PatientName => ResearchWithPatient.ShortName;
+            public string PatientName => CardiogramWithPatient.ShortName;
 
-            public DateTime Date => ResearchWithPatient.Date;
+            public DateTime Date => CardiogramWithPatient.Date;
 
-            public string Comment => ResearchWithPatient.Comment;
+            public string Comment => CardiogramWithPatient.Comment;
 
-            public int Myocardium => ResearchWithPatient.Myocardium;
+            public int Myocardium => CardiogramWithPatient.Myocardium;
 
-            public Color MyocardiumColor => ResearchWithPatient.MyocardiumColor;
+            public Color MyocardiumColor => CardiogramWithPatient.MyocardiumColor;
 
             /// <summary>
             /// Green for 0–13, yellow for 14–36, red for 37–100, both ends included. For example,
@@ -334,33 +334,33 @@ namespace BralaNo.UI.ViewModels
             {
                 get
                 {
-                    if (FitsLimits(ResearchWithPatient.Myocardium, 0, 13))
+                    if (FitsLimits(CardiogramWithPatient.Myocardium, 0, 13))
                     {
                         return "ic_flag_green";
                     }
 
-                    if (FitsLimits(ResearchWithPatient.Myocardium, 14, 36))
+                    if (FitsLimits(CardiogramWithPatient.Myocardium, 14, 36))
                     {
                         return "ic_flag_yellow";
                     }
 
-                    if (FitsLimits(ResearchWithPatient.Myocardium, 37, 100))
+                    if (FitsLimits(CardiogramWithPatient.Myocardium, 37, 100))
                     {
                         return "ic_flag_red";
                     }
 
                     // Values below 0 or above 100 throw when the view reads this property.
-                    throw new ArgumentException($"Value is out of borders: {ResearchWithPatient.Myocardium}");
+                    throw new ArgumentException($"Value is out of borders: {CardiogramWithPatient.Myocardium}");
                 }
             }
 
-            public int Rhythm => ResearchWithPatient.Rhythm;
+            public int Rhythm => CardiogramWithPatient.Rhythm;
 
-            public Color RhythmColor => ResearchWithPatient.RhythmColor;
+            public Color RhythmColor => CardiogramWithPatient.RhythmColor;
 
-            public int Pulse => ResearchWithPatient.Pulse;
+            public int Pulse => CardiogramWithPatient.Pulse;
 
-            public Color PulseColor => ResearchWithPatient.PulseColor;
+            public Color PulseColor => CardiogramWithPatient.PulseColor;
 
             private static bool FitsLimits(int i, int low, int high)
             {
