@@ -380,9 +380,9 @@ namespace BralaNo.UI.ViewModels
                 int pressures = list.Count(a => a.Examination.Type == ExaminationTypes.Pressure);
                 int messages = list.Count(a => a.Examination.Type == ExaminationTypes.Message);
 
+                Name = name;
                 // The sub-name counts cardiograms and pressure readings together, followed by the
                 // number of messages.
-                Name = name;
                 SubName = string.Format(AppStrings.Format_Researches_GroupSubName, cardiograms + pressures, messages);
                 Items = list;
                 IsOpened = isOpened;
